@@ -1,0 +1,9 @@
+/// <summary>
+/// 平台
+/// </summary>
+public enum PlatForm
+{
+    Android,
+    IOS,
+    PC
+}
