@@ -126,7 +126,7 @@ public class FashionPage : MonoBehaviour
             Utils.OnPress(btnTr, () =>
             {
                 string[] strs = nextCnf.WingNeed.Split('#');
-                List<Item> item = ServerData.GetItemByItemId(int.Parse(strs[0]));
+                List<LogicSer.Item> item = ServerData.GetItemByItemId(int.Parse(strs[0]));
                 if (item.Count <= 0 || item[0].Count < int.Parse(strs[1]))
                 {
                     ExtentOfTips.Fly("突破材料不足");
@@ -226,7 +226,7 @@ public class FashionPage : MonoBehaviour
             Utils.OnPress(btnTr, () =>
             {
                 string[] strs = nextCnf.WingNeed.Split('#');
-                List<Item> item = ServerData.GetItemByItemId(int.Parse(strs[0]));
+                List<LogicSer.Item> item = ServerData.GetItemByItemId(int.Parse(strs[0]));
                 if (item.Count <= 0 || item[0].Count < int.Parse(strs[1]))
                 {
                     ExtentOfTips.Fly("突破材料不足");

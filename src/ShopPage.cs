@@ -97,7 +97,7 @@ public class ShopItem : MonoBehaviour
                 ExtentOfTips.Fly("商品已无法购买");
                 return;
             }
-            var script = extendItemShowCell.OpenDialog(new Item()
+            var script = extendItemShowCell.OpenDialog(new LogicSer.Item()
             {
                 ItemId = goodsId,
                 Count = needCnt,

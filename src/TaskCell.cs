@@ -1,6 +1,5 @@
 using System;
 using LogicSer;
-using MyScripts;
 using PlanTable;
 using UnityEngine;
 using UnityEngine.UI;
@@ -48,7 +47,7 @@ public class TaskCell : MonoBehaviour
             var rewardInfo = reward.Split('#');
             int.TryParse(rewardInfo[0], out var id);
             int.TryParse(rewardInfo[1], out var count);
-            var cnfItem = id.GetConfigById<Item>();
+            var cnfItem = id.GetConfigById<PlanTable.Item>();
             var head = int.Parse(rewardInfo[1]);   
             index = rewardContent.ReloadViewListWithOldChild(index, ResourcesLoader.getItemSlotPrefab(), child =>
             {

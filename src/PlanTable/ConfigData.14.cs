@@ -2,7 +2,7 @@ namespace PlanTable {
 	using System;
 	using System.Collections.Generic;
 	using LitJson;
-	internal class ConfigData {
+	internal partial class ConfigData {
 		public static Dictionary<String, Dictionary<int, ConfigBase>> classDataMap;
 		public static void ForceJob() {
 			Dictionary<int, ConfigBase> ForceJob = new Dictionary<int, ConfigBase>(6) {

@@ -1,7 +1,5 @@
 using System.Collections.Generic;
 using LitJson;
-using joini;
-using SortedTable; 
 
 namespace PlanTable
 {
