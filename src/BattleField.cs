@@ -13,7 +13,7 @@ using System.Linq;
 using DG.Tweening;
 using LogicSer;
 using PlanTable;
-using TaskHelper;
+using static TaskHelper;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -539,7 +539,7 @@ public class BattleField : MonoBehaviour, BattleFieldInterface {
 	/// end. It is registered in the role's deadInvoker, so the tween is killed with completion when
 	/// the role dies, which also returns the sprite.
 	/// </summary>
-	public void SkillBuffEffect(Buff buff, int time, BattleRole battleRole) {
+	public void SkillBuffEffect(PlanTable.Buff buff, int time, BattleRole battleRole) {
 		if (buff == null || string.IsNullOrEmpty(buff.effectId) || mute) {
 			return;
 		}

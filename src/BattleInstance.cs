@@ -201,7 +201,7 @@ public class BattleInstance : MonoBehaviour, BattleFieldInterface
         var count = allRole.Count;
         for (int i = 0; i < count; i++)
         {
-            allRole[i].Dead();
+            allRole[i].Dead(true);
         }
 
         firstEnter = true;

@@ -2,13 +2,10 @@ using System.Collections.Generic;
 using UnityEngine;
 using DG.Tweening;
 using System;
-using Pathfinding.Util;
 using System.Net.Mime;
-using DG.Tweening.Core;
 using LitJson;
 using LogicSer;
 using PlanTable;
-using UnityEngine.Assertions;
 using UnityEngine.Events;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;
@@ -136,7 +133,7 @@ public class BattleRole : MonoBehaviour
                         LogicSer.MsgId.SelectTarget, req => { req.TargetUid = role.Uid; }, res =>
                         {
                             manager.SetSelcetTarget(this);
-                        }, needSysEvent: true);    
+                        }, needWait: true);    
                     return;
                 }
 
@@ -146,7 +143,7 @@ public class BattleRole : MonoBehaviour
                         LogicSer.MsgId.SelectTarget, req => { req.TargetUid = role.Uid; }, res =>
                         {
                             manager.SetSelcetTarget(this);
-                        }, needSysEvent: true);    
+                        }, needWait: true);    
                 }, null);
             });
         }

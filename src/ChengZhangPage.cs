@@ -1,4 +1,3 @@
-using Google.Protobuf.Collections;
 using LogicSer;
 using Mopsicus.InfiniteScroll;
 using PlanTable;

@@ -92,7 +92,7 @@ public class HeroPage : MonoBehaviour
     {
         int index = 0;
         var hero = ServerData.GetHeroData();
-        Attribute heroAttribute = hero.RoleAttribute;
+        LogicSer.Attribute heroAttribute = hero.RoleAttribute;
         string suffixValue(int attrRateIndex)
         {
             string arr = $"继承:{hero.AttributeRateMap[attrRateIndex]}%";

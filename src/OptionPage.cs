@@ -10,7 +10,7 @@
 using System;
 using System.Collections.Generic;
 using LogicSer;
-using TaskHelper;
+using static TaskHelper;
 using UnityEngine;
 using UnityEngine.Events;
 using UnityEngine.UI;

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using UnityEngine;
-using DataTable;
 using UnityEngine.UI;
 using LogicSer;
 using Mopsicus.InfiniteScroll;
@@ -531,7 +530,7 @@ public class RolePackage : MonoBehaviour
                     } , p.Count,p.Count );
                   
                     }, "出售");
-                    var config = extendOfConfig.GetConfigById<DataTable.PlanTable.Item>(p.ItemId);
+                    var config = extendOfConfig.GetConfigById<PlanTable.Item>(p.ItemId);
                     itemShow.AddBtnEvent(()=> { net.SendAndListen(MsgId.UsedItem, (ReqUsedItem req) => 
                         {
                             req.List.Add(new Item() {ItemUUID=p.ItemUUID , Count=1});
@@ -585,7 +584,7 @@ public class RolePackage : MonoBehaviour
 
         if (thisItem.ItemType == EquipType.ItemTypeSCROLL)
         {
-            var config = extendOfConfig.GetConfigById<DataTable.PlanTable.Item>(thisItem.ItemId);
+            var config = extendOfConfig.GetConfigById<PlanTable.Item>(thisItem.ItemId);
             if (config == null || string.IsNullOrEmpty(config.Shape))
                 return;
             if (config.NeedLevel > ServerData.RoleLevel())

@@ -9,7 +9,6 @@
 using System;
 using System.Threading;
 using UnityEngine;
-using UnityEngine.Networking;
 using UnityEngine.SceneManagement;
 
 public class SceneLoader : MonoBehaviour

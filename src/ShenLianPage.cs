@@ -1,6 +1,5 @@
 using DG.Tweening;
 using LogicSer;
-using TMPro;
 using UnityEngine;
 using UnityEngine.Events;
 using UnityEngine.UI;

@@ -5,7 +5,6 @@ using LogicSer;
 using UnityEngine;
 using UnityEngine.UI;
 
-using MyScripts;
 
 public class TujianSlot : MonoBehaviour
 {

@@ -1,9 +1,7 @@
 // RecyclePage  主要用于展示玩家的回收页签信息
 // 依赖：Utils、Extend、UtilsExtend、UIManager、ServerData、LogicService、ExtentOfTips、EventManager、ResourcesLoader、PlanTable、LogicSer
 using UnityEngine.UI;  // Unity 官方提供的UI组件命名空间
-using Common;   // 公共工具类命名空间
 using UnityEngine;  // Unity 官方核心命名空间
-using UIComponent;  // UI组件命名空间
 using System.Collections.Generic;  // 集合类型（列表、字典）支持
 using System;  // System 命名空间下的类型（Action 等）
 using PlanTable;  // 配置表命名空间
@@ -82,7 +80,7 @@ public class RecyclePage: MonoBehaviour {
                 packData.LastRecycleChangeTimeSec = UtilsExtend.CurTimeOfSeconds();
                 // 刷新回收比例后重新展示
                 RecycleRate();
-            }, isAlertErr: true);
+            }, needWait: true);
         }, true);
 
         Extend.Btn(extraPage.Find("adBtn"), () =>   // 观看视频刷新

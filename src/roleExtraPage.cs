@@ -1,18 +1,10 @@
 using UnityEngine.UI;
-using EnumerateUtility;
-using Common;
-using PassModel;
-using UIComponent;
 using UnityEngine;
 using System;
 using PlanTable;
 using LogicSer;
 
 using Random = UnityEngine.Random;
-using RSG;
-using EnumTool;
-using Pangle;
-using GDT;
 public class RoleExtraPage: MonoBehaviour {
     
     private void Awake() {

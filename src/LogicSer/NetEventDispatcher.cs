@@ -182,6 +182,8 @@ namespace LogicSer
     {             //和 角色表有些 同名  
         RoleTypePerson,         //玩家
         RoleTypeMonster,        //怪物
+        RoleTypePc = RoleTypePerson,        //玩家
+        RoleTypePeople = RoleTypePerson,    //玩家
     }
     //装备类型
     public enum EquipType
@@ -208,6 +210,8 @@ namespace LogicSer
         ItemTypeDurmaxNotItem,      //恢复令
         ItemTypeKuangShi,           //矿石
         ItemTypeRUBBISH   = 999,    //杂物
+        ItemTypeAuto = ItemTypeRecoverRock,     //大于它的可堆叠
+        ItemTypeHERODEBRIS = ItemTypeDRUG,      //大于等于它的非装备物品
     }
     //装备下标类型
     public enum EquipIndex
@@ -228,7 +232,8 @@ namespace LogicSer
         Belt,                 /// 腰带
         Shoes,                /// 鞋子
         Jewel,                /// 宝石
-        Drum                  /// 鼓
+        Drum,                 /// 鼓
+        Null = NoneEquip,     /// 未选
     }
     //祝福类型
     public enum FashionType
