@@ -12,7 +12,6 @@ public class MailPage : MonoBehaviour {
         transform.Find("closeBtn").Btn(() => gameObject.SetActive(false));
         transform.Find("takeBtn").Btn(TakeReward);
         transform.Find("deleteBtn").Btn(Delete);
-        EventManager.Add(EventManager.EType.Mail_StateChanged, Show);
     }
 
     private void OnEnable() {
@@ -40,10 +39,14 @@ public class MailPage : MonoBehaviour {
 
     void TakeReward() {
         LogicService.GetInstance().TakeMailReward(res => {
-            var mail = ServerData.FindMail(UID);
-            mail.Read = true;
-            mail.TakeReward = true;
+            foreach (var mail in ServerData.mailBox) {
+                if (res.MailUidList.Contains(mail.MailId)) {
+                    mail.Read = true;
+                    mail.TakeReward = true;
+                }
+            }
             EventManager.Invoke(EventManager.EType.Mail_StateChanged);
+            Show();
         }, UID);
     }
 

@@ -8,8 +8,10 @@ using Xunit;
 
 /// <summary>
 /// Rules the jobs rest on in the project's own helpers: the list helper reusing and cloning
-/// children, the duration and count formatting, and TcpNet's framing.
+/// children, the duration and count formatting, PlayerCache's stored values and TcpNet's framing.
+/// In the game's collection: they run frames and write PlayerPrefs of the session's temp folder.
 /// </summary>
+[Collection("Game")]
 public class OwnRulesTests
 {
     [Fact]

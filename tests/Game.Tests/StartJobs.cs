@@ -1,0 +1,204 @@
+using System.IO;
+using System.Linq;
+using UnityEngine;
+using Xunit;
+using static GameSession;
+
+/// <summary>
+/// J01–J10: the start, the account and the session jobs, run in job order on the one game session
+/// through the player's operations, as a user would at the console.
+/// </summary>
+[Collection("Game")]
+[TestCaseOrderer("JobOrderer", "Game.Tests")]
+public class StartJobs
+{
+    readonly GameSession s;
+
+    public StartJobs(GameSession session)
+    {
+        s = session;
+    }
+
+    [Fact]
+    public void J01_HotUpdate_RetriesAfterTheHostWasDown_ThenLoadsTheGameScene()
+    {
+        s.Boot();
+
+        Assert.True(s.RetryDialogShown, "retry dialog while the bundle host was down");
+        Assert.Equal(1f, s.ProgressAtEnd);
+        Assert.NotEmpty(Directory.GetFiles(Application.streamingAssetsPath, "*", SearchOption.AllDirectories));
+        Assert.True(s.SceneOneLoaded);
+        Assert.True(Visible("login(Clone)/prelogin/loginBtn"));
+    }
+
+    [Fact]
+    public void J02_Register_RefusesAnEmptyPassword_ThenRegisters()
+    {
+        s.ToPrelogin();
+        Player.Click("prelogin/regiterBtn");
+        Assert.True(Visible("login(Clone)/assign"));
+        Player.Type("assign/account", Account);
+        Player.Type("assign/pwd", "");
+        Player.Click("assign/btn");
+        Assert.True(Flew("密码不符合规范"));
+        Assert.True(Visible("login(Clone)/assign"));
+
+        s.Register();
+
+        Assert.True(Visible("login(Clone)/prelogin"));
+        Assert.Equal(Account, InputAt("prelogin/account"));
+        Assert.Equal(s.Password, InputAt("prelogin/pwd"));
+    }
+
+    [Fact]
+    public void J03_LogIn_RefusesAnEmptyAccount_ThenListsAndPicksAServer()
+    {
+        s.Register();
+        s.ToPrelogin();
+        Player.Type("prelogin/account", "");
+        Player.Click("prelogin/loginBtn");
+        Assert.True(Flew("账号和密码不能为空"));
+
+        s.LogIn();
+
+        var name = TextAt("serverList/serverList/Viewport/Content/item/Name");
+        Assert.False(string.IsNullOrEmpty(name));
+        Player.Toggle("serverList/serverList/Viewport/Content/item", true);
+        Assert.Equal(name, PlayerCache.RestoreInUnity<string>("lastSelectServerName"));
+        Assert.Equal(Account, PlayerCache.RestoreInUnity<string>("userAccount"));
+    }
+
+    [Fact]
+    public void J04_ChangePassword_RefusesAnEmptyNewOne_ThenChangesIt()
+    {
+        s.Register();
+        s.ToPrelogin();
+        Player.Click("prelogin/changePwdBtn");
+        Player.Type("pwdPage/account", Account);
+        Player.Type("pwdPage/oldInput", s.Password);
+        Player.Type("pwdPage/pwd", "");
+        Player.Click("pwdPage/btn");
+        Assert.True(Flew("新密码不符合规则"));
+
+        Player.Type("pwdPage/pwd", "pw2");
+        Player.Click("pwdPage/btn");
+        Require(() => DialogText() == "密码修改成功，请牢记密码", 10, "password changed");
+        Player.Click("window/confirmBtn");
+        Assert.True(Visible("login(Clone)/prelogin"));
+        s.Password = "pw2";
+
+        s.LogIn();
+        Assert.True(Visible("login(Clone)/serverList"));
+    }
+
+    [Fact]
+    public void J05_Bulletin_ShowsWhatTheLoginServerSent()
+    {
+        s.Boot();
+        Assert.False(string.IsNullOrEmpty(LoginService.bulletin));
+
+        Player.Click("login(Clone)/bulletinBtn");
+        Assert.True(Visible("login(Clone)/bulletin"));
+        Assert.Equal(LoginService.bulletin, TextAt("bulletin/page/text/v/c/content"));
+        Assert.Equal(LoginService.bulletin, PlayerCache.RestoreInUnity<string>("bulletin"));
+
+        Player.Click("bulletin/page/close");
+        Assert.False(Visible("login(Clone)/bulletin"));
+    }
+
+    [Fact]
+    public void J06_EnterGame_ConnectsToTheGameServerAndAsksANewAccountForARole()
+    {
+        s.LogIn();
+        Player.Toggle("serverList/serverList/Viewport/Content/item", true);
+        Player.Click("serverList/startBtn");
+
+        Require(() => !Visible("login(Clone)"), 10, "login page closed once connected");
+        Assert.True(Visible("root(Clone)/loading"));
+        Require(() => Visible("createRole(Clone)"), 10, "create-role page for a new account");
+        Assert.NotNull(LogicService.GetInstance().net);
+    }
+
+    [Fact]
+    public void J07_CreateRole_SetsTheRoleAndLoadsTheGame()
+    {
+        s.StartServer();
+        Assert.True(Visible("createRole(Clone)"));
+        Player.Type("createRole(Clone)/name", RoleName);
+        Player.Click("createRole(Clone)/btn");
+
+        Require(s.LoadingDone, 20, "loading finished");
+        Assert.False(Visible("createRole(Clone)"));
+        Assert.Equal(RoleName, ServerData.GetRoleData().Name);
+        Assert.Contains(RoleName, TextAt("stateUI/topUI/name"));
+        Assert.NotNull(ServerData.commonData);
+        Assert.NotNull(ServerData.storage);
+        Assert.True(Visible("BattlePage(Clone)/bottomBar"));
+        Assert.NotNull(UIManager.GetUI(UIManager.UIType.RolePage));
+        Assert.NotNull(UIManager.GetUI(UIManager.UIType.GamePlay));
+        Assert.NotNull(UIManager.GetUI(UIManager.UIType.OptionPage));
+    }
+
+    [Fact]
+    public void J08_OfflineReward_ShowsTheTimeAndAddsTheItems()
+    {
+        s.InGame();
+        Require(() => DialogText()?.StartsWith("挂机时长") == true, 10, "offline reward window");
+        var shown = Player.Find("window/itemList/view/con").transform.Cast<Transform>()
+            .Where(t => t.gameObject.activeSelf).Select(t => t.GetComponent<ItemSlot>()).Count();
+
+        Player.Click("window/confirmBtn");
+
+        Assert.Null(DialogText());
+        Assert.Equal(shown > 0, ServerData.GetRoleData().Package.Items.Count > 0);
+    }
+
+    [Fact]
+    public void J09_Reconnect_AfterTheGameServerDropsTheConnection()
+    {
+        s.InGame();
+        CloseDialogs();
+
+        s.Servers.DropGameConnections();
+
+        Require(() => DialogText() == "链接断开，是否重新链接", 10, "disconnect dialog");
+        Player.Click("window/yesBtn");
+        Assert.True(Flew("重连成功"));
+        Assert.Equal(RoleName, ServerData.GetRoleData().Name);
+        Assert.False(Player.HasQuit);
+    }
+
+    [Fact]
+    public void J10_Quit_AsksForConfirmationOnce_AndNoKeepsPlaying()
+    {
+        s.InGame();
+        CloseDialogs();
+        Player.Toggle("stateUI/bottomUI/optionBtn", true);
+        Player.Click("GameSetting(Clone)/page/exit");
+        Assert.Equal("传奇永在，请君三思?", DialogText());
+
+        Player.Click("GameSetting(Clone)/page/exit");
+        Assert.Single(OpenDialogs());
+
+        Player.Click("window/noBtn");
+        Assert.Null(DialogText());
+        Assert.False(Player.HasQuit);
+        Player.Toggle("stateUI/bottomUI/battleBtn", true);
+    }
+
+    static System.Collections.Generic.List<GameObject> OpenDialogs()
+    {
+        return UIManager.GetInstance().transform.Cast<Transform>()
+            .Where(t => t.name.StartsWith("tipPage") && t.gameObject.activeInHierarchy && t.Find("window").gameObject.activeSelf)
+            .Select(t => t.gameObject).ToList();
+    }
+
+    static void CloseDialogs()
+    {
+        while (DialogText() != null)
+        {
+            Player.Click(Visible("window/confirmBtn") ? "window/confirmBtn" : "window/noBtn");
+            Player.RunFor(0.1);
+        }
+    }
+}
