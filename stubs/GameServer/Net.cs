@@ -24,6 +24,8 @@ namespace GameServer
 
         /// <summary>Role logged in on this game connection (logic server).</summary>
         public Role Role;
+        /// <summary>Logic server: the account a token belongs to (a new account has no role yet).</summary>
+        public Account Account;
         /// <summary>Chat server: the user id and the troop (guild) it listens to.</summary>
         public string UserId;
         public string Troop;

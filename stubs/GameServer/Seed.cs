@@ -24,6 +24,7 @@ namespace GameServer
         public int StartMap;
         public List<string> StarterItems = new List<string>();
         public List<string> StarterEquip = new List<string>();
+        public List<string> StarterWear = new List<string>();
         public List<int> StarterSkills = new List<int>();
         public MailEntry WelcomeMail;
         public List<AccountEntry> Accounts = new List<AccountEntry>();

@@ -378,6 +378,10 @@ namespace GameServer
             r.Common = new ResGameCommonData { WLData = new WLData(), YaoTaCanReset = true };
             Give(r, ParseItems(Seed.StarterItems));
             Give(r, ParseEquip(Seed.StarterEquip));
+            foreach (var it in ParseEquip(Seed.StarterWear))
+            {
+                info.Equip.Add(new Equip { Index = Logic.SlotsOf(it.ItemType).First(), Item = it });
+            }
             if (Seed.WelcomeMail != null) AddMail(r, Seed.WelcomeMail.Title, Seed.WelcomeMail.Msg, Seed.WelcomeMail.Items);
             ResetDaily(r);
             ResetWeekly(r);
@@ -453,7 +457,7 @@ namespace GameServer
             }
             if (up)
             {
-                info.RoleAttribute = RoleAttr(r);
+                FlashAttribute(r);
                 r.CurHp = MaxHp(r);
                 r.CurMp = MaxMp(r);
             }
@@ -478,6 +482,14 @@ namespace GameServer
                 a.MDefMin += up.MaDef; a.MDefMax += up.MaDef1;
             }
             AddEquip(a, info.Equip);
+            foreach (var stone in info.RedStoneIndexMap.Values.Concat(info.YellowStoneIndexMap.Values).Concat(info.GreenStoneIndexMap.Values))
+            {
+                var cnf = Cnf(stone.ItemId);
+                if (cnf == null) continue;
+                var t = new Attribute();
+                t.ReadItemCnf(cnf);
+                a.Add(t);
+            }
             foreach (var slot in info.SlotList)
             {
                 var s = PlanTable.ConfigManager.GetConfigById<PlanTable.EquipSlotStrength>(slot.StrengthLevel);

@@ -124,15 +124,13 @@ public class StartJobs
     {
         s.StartServer();
         Assert.True(Visible("createRole(Clone)"));
-        Player.Type("createRole(Clone)/name", RoleName);
-        Player.Click("createRole(Clone)/btn");
+        s.InGame();
 
-        Require(s.LoadingDone, 20, "loading finished");
         Assert.False(Visible("createRole(Clone)"));
         Assert.Equal(RoleName, ServerData.GetRoleData().Name);
         Assert.Contains(RoleName, TextAt("stateUI/topUI/name"));
         Assert.NotNull(ServerData.commonData);
-        Assert.NotNull(ServerData.storage);
+        Assert.NotEmpty(ServerData.mailBox);
         Assert.True(Visible("BattlePage(Clone)/bottomBar"));
         Assert.NotNull(UIManager.GetUI(UIManager.UIType.RolePage));
         Assert.NotNull(UIManager.GetUI(UIManager.UIType.GamePlay));
@@ -144,13 +142,14 @@ public class StartJobs
     {
         s.InGame();
         Require(() => DialogText()?.StartsWith("挂机时长") == true, 10, "offline reward window");
-        var shown = Player.Find("window/itemList/view/con").transform.Cast<Transform>()
-            .Where(t => t.gameObject.activeSelf).Select(t => t.GetComponent<ItemSlot>()).Count();
+        Assert.StartsWith("挂机时长2小时0分", DialogText());
+        Require(() => Children(Player.Find("window/itemList/view/con").transform).Count(t => t.gameObject.activeSelf) == 2, 5, "two reward items");
+        var gold = ServerData.goldCnt;
 
         Player.Click("window/confirmBtn");
 
         Assert.Null(DialogText());
-        Assert.Equal(shown > 0, ServerData.GetRoleData().Package.Items.Count > 0);
+        Assert.Equal(gold + 6000, ServerData.goldCnt);
     }
 
     [Fact]
@@ -159,7 +158,7 @@ public class StartJobs
         s.InGame();
         CloseDialogs();
 
-        s.Servers.DropGameConnections();
+        Assert.Equal(1, s.Servers.DropGame());
 
         Require(() => DialogText() == "链接断开，是否重新链接", 10, "disconnect dialog");
         Player.Click("window/yesBtn");
@@ -184,13 +183,6 @@ public class StartJobs
         Assert.Null(DialogText());
         Assert.False(Player.HasQuit);
         Player.Toggle("stateUI/bottomUI/battleBtn", true);
-    }
-
-    static System.Collections.Generic.List<GameObject> OpenDialogs()
-    {
-        return UIManager.GetInstance().transform.Cast<Transform>()
-            .Where(t => t.name.StartsWith("tipPage") && t.gameObject.activeInHierarchy && t.Find("window").gameObject.activeSelf)
-            .Select(t => t.gameObject).ToList();
     }
 
     static void CloseDialogs()
