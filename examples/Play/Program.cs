@@ -2,6 +2,8 @@
 // player's console on standard input. With --servers the stand-in servers run in the same process.
 using System;
 using System.IO;
+using System.Linq;
+using System.Reflection;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 
@@ -34,18 +36,23 @@ namespace Play
             Player.RunConsole(Console.In, Console.Out);
         }
 
-        /// <summary>src/Resources of the repository this program was built from.</summary>
+        /// <summary>src/Resources of the repository: above the program or the current folder, else
+        /// that of the repository the program was built from.</summary>
         public static string FindResourcesRoot()
         {
-            for (var dir = new DirectoryInfo(AppContext.BaseDirectory); dir != null; dir = dir.Parent)
+            foreach (var start in new[] { AppContext.BaseDirectory, Directory.GetCurrentDirectory() })
             {
-                var path = Path.Combine(dir.FullName, "src", "Resources");
-                if (File.Exists(Path.Combine(path, "prefabs.txt")))
+                for (var dir = new DirectoryInfo(start); dir != null; dir = dir.Parent)
                 {
-                    return path;
+                    var path = Path.Combine(dir.FullName, "src", "Resources");
+                    if (File.Exists(Path.Combine(path, "prefabs.txt")))
+                    {
+                        return path;
+                    }
                 }
             }
-            return Path.Combine(Directory.GetCurrentDirectory(), "src", "Resources");
+            var repo = typeof(Program).Assembly.GetCustomAttributes<AssemblyMetadataAttribute>().First(a => a.Key == "RepoRoot").Value;
+            return Path.Combine(repo, "src", "Resources");
         }
     }
 }

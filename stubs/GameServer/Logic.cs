@@ -308,8 +308,8 @@ namespace GameServer
                 }
                 role.Storage.Remove(it);
                 var changes = world.Give(role, new[] { it });
-                conn.Send(MsgId.TakeItemFormStorage, new ResTakeItemFormStorage());
                 world.Notify(role, changes);
+                conn.Send(MsgId.TakeItemFormStorage, new ResTakeItemFormStorage());
             });
         }
 

@@ -35,11 +35,11 @@ public class StartJobs
     public void J02_Register_RefusesAnEmptyPassword_ThenRegisters()
     {
         s.ToPrelogin();
-        Player.Click("prelogin/regiterBtn");
+        Click("prelogin/regiterBtn");
         Assert.True(Visible("login(Clone)/assign"));
-        Player.Type("assign/account", Account);
-        Player.Type("assign/pwd", "");
-        Player.Click("assign/btn");
+        Type("assign/account", Account);
+        Type("assign/pwd", "");
+        Click("assign/btn");
         Assert.True(Flew("密码不符合规范"));
         Assert.True(Visible("login(Clone)/assign"));
 
@@ -55,15 +55,15 @@ public class StartJobs
     {
         s.Register();
         s.ToPrelogin();
-        Player.Type("prelogin/account", "");
-        Player.Click("prelogin/loginBtn");
+        Type("prelogin/account", "");
+        Click("prelogin/loginBtn");
         Assert.True(Flew("账号和密码不能为空"));
 
         s.LogIn();
 
         var name = TextAt("serverList/serverList/Viewport/Content/item/Name");
         Assert.False(string.IsNullOrEmpty(name));
-        Player.Toggle("serverList/serverList/Viewport/Content/item", true);
+        Toggle("serverList/serverList/Viewport/Content/item", true);
         Assert.Equal(name, PlayerCache.RestoreInUnity<string>("lastSelectServerName"));
         Assert.Equal(Account, PlayerCache.RestoreInUnity<string>("userAccount"));
     }
@@ -73,17 +73,17 @@ public class StartJobs
     {
         s.Register();
         s.ToPrelogin();
-        Player.Click("prelogin/changePwdBtn");
-        Player.Type("pwdPage/account", Account);
-        Player.Type("pwdPage/oldInput", s.Password);
-        Player.Type("pwdPage/pwd", "");
-        Player.Click("pwdPage/btn");
+        Click("prelogin/changePwdBtn");
+        Type("pwdPage/account", Account);
+        Type("pwdPage/oldInput", s.Password);
+        Type("pwdPage/pwd", "");
+        Click("pwdPage/btn");
         Assert.True(Flew("新密码不符合规则"));
 
-        Player.Type("pwdPage/pwd", "pw2");
-        Player.Click("pwdPage/btn");
+        Type("pwdPage/pwd", "pw2");
+        Click("pwdPage/btn");
         Require(() => DialogText() == "密码修改成功，请牢记密码", 10, "password changed");
-        Player.Click("window/confirmBtn");
+        Click("window/confirmBtn");
         Assert.True(Visible("login(Clone)/prelogin"));
         s.Password = "pw2";
 
@@ -97,12 +97,12 @@ public class StartJobs
         s.Boot();
         Assert.False(string.IsNullOrEmpty(LoginService.bulletin));
 
-        Player.Click("login(Clone)/bulletinBtn");
+        Click("login(Clone)/bulletinBtn");
         Assert.True(Visible("login(Clone)/bulletin"));
         Assert.Equal(LoginService.bulletin, TextAt("bulletin/page/text/v/c/content"));
         Assert.Equal(LoginService.bulletin, PlayerCache.RestoreInUnity<string>("bulletin"));
 
-        Player.Click("bulletin/page/close");
+        Click("bulletin/page/close");
         Assert.False(Visible("login(Clone)/bulletin"));
     }
 
@@ -110,8 +110,8 @@ public class StartJobs
     public void J06_EnterGame_ConnectsToTheGameServerAndAsksANewAccountForARole()
     {
         s.LogIn();
-        Player.Toggle("serverList/serverList/Viewport/Content/item", true);
-        Player.Click("serverList/startBtn");
+        Toggle("serverList/serverList/Viewport/Content/item", true);
+        Click("serverList/startBtn");
 
         Require(() => !Visible("login(Clone)"), 10, "login page closed once connected");
         Assert.True(Visible("root(Clone)/loading"));
@@ -146,7 +146,7 @@ public class StartJobs
         Require(() => Children(Player.Find("window/itemList/view/con").transform).Count(t => t.gameObject.activeSelf) == 2, 5, "two reward items");
         var gold = ServerData.goldCnt;
 
-        Player.Click("window/confirmBtn");
+        Click("window/confirmBtn");
 
         Assert.Null(DialogText());
         Assert.Equal(gold + 6000, ServerData.goldCnt);
@@ -161,7 +161,7 @@ public class StartJobs
         Assert.Equal(1, s.Servers.DropGame());
 
         Require(() => DialogText() == "链接断开，是否重新链接", 10, "disconnect dialog");
-        Player.Click("window/yesBtn");
+        Click("window/yesBtn");
         Assert.True(Flew("重连成功"));
         Assert.Equal(RoleName, ServerData.GetRoleData().Name);
         Assert.False(Player.HasQuit);
@@ -172,24 +172,24 @@ public class StartJobs
     {
         s.InGame();
         CloseDialogs();
-        Player.Toggle("stateUI/bottomUI/optionBtn", true);
-        Player.Click("GameSetting(Clone)/page/exit");
+        Toggle("stateUI/bottomUI/optionBtn", true);
+        Click("GameSetting(Clone)/page/exit");
         Assert.Equal("传奇永在，请君三思?", DialogText());
 
-        Player.Click("GameSetting(Clone)/page/exit");
+        Click("GameSetting(Clone)/page/exit");
         Assert.Single(OpenDialogs());
 
-        Player.Click("window/noBtn");
+        Click("window/noBtn");
         Assert.Null(DialogText());
         Assert.False(Player.HasQuit);
-        Player.Toggle("stateUI/bottomUI/battleBtn", true);
+        Toggle("stateUI/bottomUI/battleBtn", true);
     }
 
     static void CloseDialogs()
     {
         while (DialogText() != null)
         {
-            Player.Click(Visible("window/confirmBtn") ? "window/confirmBtn" : "window/noBtn");
+            Click(Visible("window/confirmBtn") ? "window/confirmBtn" : "window/noBtn");
             Player.RunFor(0.1);
         }
     }
