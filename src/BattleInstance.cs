@@ -203,6 +203,7 @@ public class BattleInstance : MonoBehaviour, BattleFieldInterface
         {
             allRole[i].Dead(true);
         }
+        RoleMap.Clear();
 
         firstEnter = true;
         lastAutoUid = 0;

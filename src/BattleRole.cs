@@ -122,6 +122,7 @@ public class BattleRole : MonoBehaviour
         
        
         UtilsExtend.EventCancel(transform);
+        FlashRoleKind(info, role.Uid);
         if (curMapCnf != null && curMapCnf.PK && role.Uid != ServerData.GetRoleUid()
                              && ServerData.GetRoleData().GuildId != (int)role.CampType)
         {
@@ -148,7 +149,6 @@ public class BattleRole : MonoBehaviour
             });
         }
         
-        FlashRoleKind(info, role.Uid);
         ShowState(role.Hp, role.MaxHp, role.Mp, role.MaxMp);
 
         FlashRoleStateBar();

@@ -108,7 +108,7 @@ public class EquipCollectionSlot : MonoBehaviour {
                             Extend.SetOnRedDot(child);
                         }
                         else {
-                            Extend.SetLockOff(child);
+                            Extend.SetRedDotOff(child);
                         }
                     }
                     else {

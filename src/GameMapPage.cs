@@ -92,8 +92,6 @@ public class GameMapPage : MonoBehaviour
         {
             if (cnf.Type != tp)
                 continue;
-            if(cnf.NeedLv > ServerData.RoleLevel())
-                continue;
             index = publicAreaContent.ReloadViewListWithOldChild(index, child =>
             {
                 child.Find<Image>("bgImg").sprite = ResourcesLoader.LoadAtlasSprite("common_p/instanceBgIcon", cnf.Image);
@@ -113,7 +111,7 @@ public class GameMapPage : MonoBehaviour
                     if (cnf.Type == 4)
                     {
                         ExtentOfTips.Confirm("是否进入该区域", () => {
-                            if (curEnterMap == list[0].Id)
+                            if (BattleInstance.GetInstance().CurMap()?.Id == list[0].Id)
                                 return;
                             LogicService.GetInstance().net.SendAndListen(MsgId.GameInstanceEnterMap, (LogicSer.ReqGameInstanceEnterMap req) =>
                             {
@@ -143,7 +141,7 @@ public class GameMapPage : MonoBehaviour
                             slot.Find<Text>("Kind").text = instanceMapCnf.PK == true ? "危险".ColorText("red") : "";
                             slot.Btn(() =>
                             {
-                                if (curEnterMap == instanceMapCnf.Id)
+                                if (BattleInstance.GetInstance().CurMap()?.Id == instanceMapCnf.Id)
                                     return;
                                 LogicService.GetInstance().net.SendAndListen(MsgId.GameInstanceEnterMap, (LogicSer.ReqGameInstanceEnterMap req) =>
                                 {

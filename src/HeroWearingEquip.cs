@@ -89,7 +89,7 @@ public class HeroWearingEquip : MonoBehaviour
                         req.ItemUid = item.ItemUUID;
                     }, res =>
                     {
-                        ServerData.GetHeroData().Equip.Add(new Equip { Index = val.Key, Item = item });
+                        ServerData.SetHeroEquip(res.CurWearing);
                         OnEnable();
                     }, true);
                 });

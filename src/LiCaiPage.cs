@@ -55,7 +55,7 @@ public class LiCaiPage : MonoBehaviour
                 var takeBtn = child.Find("take");
                 var data = ServerData.GetRoleData();
                 takeBtn.gameObject.SetActive(data.LiCai);
-                takeBtn.ButtonUnset();
+                takeBtn.Btn(null);
                 
                 if (data.LiCai)
                 {

@@ -463,9 +463,18 @@ namespace GameServer
             });
         }
 
+        /// <summary>Achieve.Type counters this world keeps: 1 kills, 2 level, 4 元宝 held, 11 players killed, 12 deaths; others 0.</summary>
         long AchieveCount(Role role, int type)
         {
-            return type == 2 ? role.Info.Level : role.Kills;
+            switch (type)
+            {
+                case 1: return role.Kills;
+                case 2: return role.Info.Level;
+                case 4: return world.CountOf(role, ServerData.gameGoldId);
+                case 11: return role.PkKills;
+                case 12: return role.Deaths;
+                default: return 0;
+            }
         }
 
         ResAchievementData AchievementData(Role role)

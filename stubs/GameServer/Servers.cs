@@ -201,13 +201,25 @@ namespace GameServer
             });
         }
 
+        /// <summary>The role is slain on its map (J16).</summary>
+        public int Die()
+        {
+            return Each(r => logic.Slay(r));
+        }
+
+        /// <summary>Another player walks into the role's map (a target on a PK map, J15).</summary>
+        public int Rival(string name = null)
+        {
+            return Each(r => logic.RivalEnters(r, string.IsNullOrEmpty(name) ? "沙城老板" : name));
+        }
+
         /// <summary>Closes the game connection of every role in the game (the client then offers to reconnect).</summary>
         public int DropGame()
         {
             return Each(r => r.Conn.Close());
         }
 
-        public const string Help = "commands: hongbao small|large, notice [text], captcha, mail [title], zerotime, pk <point>, recycle <rate>, killed, kill, guild join|leave, guildreq, charge, drop, quit";
+        public const string Help = "commands: hongbao small|large, notice [text], captcha, mail [title], zerotime, pk <point>, recycle <rate>, killed, kill, guild join|leave, guildreq, charge, die, rival [name], drop, quit";
 
         /// <summary>One console line; returns what to print.</summary>
         public string Command(string line)
@@ -230,6 +242,8 @@ namespace GameServer
                 case "guild": n = GuildEnter(arg != "leave"); break;
                 case "guildreq": n = GuildRequest(); break;
                 case "charge": n = Charge(); break;
+                case "die": n = Die(); break;
+                case "rival": n = Rival(arg); break;
                 case "drop": n = DropGame(); break;
                 default: return Help;
             }

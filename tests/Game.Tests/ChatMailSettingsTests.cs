@@ -22,10 +22,9 @@ public class ChatMailSettingsTests
         s.InGame();
         while (DialogText() != null)
         {
-            Player.Click(Visible("window/confirmBtn") ? "window/confirmBtn" : "window/noBtn");
-            Player.RunFor(0.1);
+            Click(Visible("window/confirmBtn") ? "window/confirmBtn" : "window/noBtn");
         }
-        Player.Toggle("stateUI/bottomUI/battleBtn", true);
+        Toggle("stateUI/bottomUI/battleBtn", true);
     }
 
     [Fact]
@@ -33,9 +32,9 @@ public class ChatMailSettingsTests
     {
         s.Servers.GuildEnter(false);
         Require(() => string.IsNullOrEmpty(ServerData.GetRoleData().GuildName), 5, "no guild");
-        Player.Toggle("bottomBar/btnList/chatBtn", true);
-        Player.Toggle("chat/chatKind/sysBtn", true);
-        Player.Toggle("chat/chatKind/worldBtn", true);
+        Toggle("bottomBar/btnList/chatBtn", true);
+        Toggle("chat/chatKind/sysBtn", true);
+        Toggle("chat/chatKind/worldBtn", true);
         // History on connect: the world channel's lines from before the game connected.
         Assert.Contains(ChatLines(), l => l.EndsWith("沙城老板 Lv.45: 收极品装备，价格好说"));
 
@@ -53,48 +52,43 @@ public class ChatMailSettingsTests
             Require(() => history != null, 5, "second client's history");
             Assert.Contains(history, h => h.Msg == "收极品装备，价格好说");
 
-            second.SendDataToServer(Chat.MsgId.Chat, (Chat.ReqChat req) => { req.Kind = (int)Chat.ChatType.World; req.Msg = "新人你好"; req.Level = 40; });
+            second.SendDataToServer(Chat.MsgId.Chat, (Chat.ReqChat req) => { req.Kind = (int)Chat.ChatType.World; req.Msg = "新人你好"; });
             Require(() => ChatLines().Any(l => l.EndsWith(other.Info.Name + " Lv." + other.Info.Level + ": 新人你好")), 5, "the other player's line");
 
-            Player.Type("chat/input", "大家 好");
-            Player.Click("chat/send");
-            Require(() => heard.Any(h => h.Msg == "大家好" && h.SelfName == RoleName), 5, "the second client hears the game");
-            Require(() => InputAt("chat/input") == "", 5, "input cleared on the echo");
-            Assert.Contains(ChatLines(), l => l.EndsWith(RoleName + " Lv." + ServerData.RoleLevel() + ": 大家好"));
-
-            Player.Type("chat/input", "再说一句");
-            Player.Click("chat/send");
-            Assert.True(Flew("发送的太快了，休息一会儿吧"));
-            Player.Type("chat/input", new string('长', 41));
-            Player.Click("chat/send");
-            Assert.True(Flew("最大消息长度40个字符"));
-
-            Player.Toggle("chat/chatKind/guildBtn", true);
+            // The guild channel first: any send within 31 s of a world line is refused.
+            Toggle("chat/chatKind/guildBtn", true);
             Assert.True(Flew("您还没加入势力"));
             s.Servers.GuildEnter(true);
             Require(() => ServerData.GetRoleData().GuildName == s.Servers.World.Seed.GuildName, 5, "guild joined");
             second.SendDataToServer(Chat.MsgId.ChangeTroop, (Chat.ReqChangeTroop req) => req.TroopId = s.Servers.World.Seed.GuildName);
-            Player.Toggle("chat/chatKind/worldBtn", true);
-            Player.Toggle("chat/chatKind/guildBtn", true);
-            Player.Type("chat/input", "行会兄弟好");
-            Player.Click("chat/send");
+            Toggle("chat/chatKind/worldBtn", true);
+            Toggle("chat/chatKind/guildBtn", true);
+            Type("chat/input", "行会兄弟好");
+            Click("chat/send");
             Require(() => heard.Any(h => h.Msg == "行会兄弟好" && h.Kind == (int)Chat.ChatType.Faction), 5, "guild line relayed");
             Require(() => ChatLines().Count == 1 && ChatLines()[0].EndsWith(": 行会兄弟好"), 5, "guild channel shown alone");
+
+            Toggle("chat/chatKind/worldBtn", true);
+            Type("chat/input", "大家 好");
+            Click("chat/send");
+            Require(() => heard.Any(h => h.Msg == "大家好" && h.SelfName == RoleName), 5, "the second client hears the game");
+            Require(() => InputAt("chat/input") == "", 5, "input cleared on the echo");
+            Assert.Contains(ChatLines(), l => l.EndsWith(RoleName + " Lv." + ServerData.RoleLevel() + ": 大家好"));
+
+            Type("chat/input", "再说一句");
+            Click("chat/send");
+            Assert.True(Flew("发送的太快了，休息一会儿吧"));
+            Type("chat/input", new string('长', 41));
+            Click("chat/send");
+            Assert.True(Flew("最大消息长度40个字符"));
         }
         finally
         {
             second.CloseAll();
             Object.Destroy(host);
             s.Servers.GuildEnter(false);
-            Player.Toggle("bottomBar/btnList/chatBtn", false);
+            Toggle("bottomBar/btnList/chatBtn", false);
         }
-    }
-
-    /// <summary>A click on a button wired through Extend.Btn, which fires after its short tween.</summary>
-    static void Tap(string path)
-    {
-        Player.Click(path);
-        Player.Wait(0.2);
     }
 
     static List<string> ChatLines() => Children(Player.Find("chat/chatList/Viewport/Content").transform)
@@ -106,25 +100,25 @@ public class ChatMailSettingsTests
         s.Servers.NewMail("J67补偿", "这是补偿邮件", "999#100");
         Require(() => ServerData.mailBox.Any(m => m.Title == "J67补偿"), 5, "new mail");
         var mail = ServerData.mailBox.Last(m => m.Title == "J67补偿");
-        Player.Toggle("bottomBar/btnList/mailBtn", true);
+        Toggle("bottomBar/btnList/mailBtn", true);
 
-        Tap(MailRow("J67补偿"));
+        Click(MailRow("J67补偿"));
         Require(() => mail.Read, 5, "mail read");
         Assert.True(s.RoleOnServer().Mails.Single(m => m.MailId == mail.MailId).Read);
         Assert.Equal("J67补偿", TextAt("MailPage/title"));
         Assert.Equal("这是补偿邮件", TextAt("MailPage/msg"));
         Assert.Equal("金币", TextAt("MailPage/items/Viewport/Content/itemSlot(Clone)/name"));
 
-        Tap("MailPage/takeBtn");
+        Click("MailPage/takeBtn");
         Require(() => mail.TakeReward, 5, "attachment taken");
         Assert.False(Visible("MailPage/takeBtn"));
         Assert.StartsWith("<color=#67AD2E>已领取</color>", TextAt(MailRow("J67补偿") + "/Title"));
 
-        Tap("MailPage/deleteBtn");
+        Click("MailPage/deleteBtn");
         Assert.False(Visible("MailBoxPage/MailPage"));
         Assert.Null(MailRow("J67补偿"));
         Require(() => s.RoleOnServer().Mails.All(m => m.MailId != mail.MailId), 5, "deleted on the server");
-        Player.Toggle("bottomBar/btnList/mailBtn", false);
+        Toggle("bottomBar/btnList/mailBtn", false);
     }
 
     [Fact]
@@ -134,17 +128,17 @@ public class ChatMailSettingsTests
         s.Servers.NewMail("J68乙", null, "1#10");
         Require(() => ServerData.mailBox.Count(m => m.Title.StartsWith("J68")) == 2, 5, "two new mails");
         var gold = ServerData.goldCnt;
-        Player.Toggle("bottomBar/btnList/mailBtn", true);
+        Toggle("bottomBar/btnList/mailBtn", true);
 
-        Player.Click("MailBox/BottomUI/GetAll");
+        Click("MailBox/BottomUI/GetAll");
         Require(() => ServerData.mailBox.Where(m => m.Title.StartsWith("J68")).All(m => m.TakeReward && m.Read), 5, "both taken");
         Assert.StartsWith("<color=#67AD2E>已领取</color>", TextAt(MailRow("J68甲") + "/Title"));
         Assert.StartsWith("<color=#67AD2E>已领取</color>", TextAt(MailRow("J68乙") + "/Title"));
         Require(() => ServerData.goldCnt >= gold + 100, 5, "gold arrived");
 
-        Player.Click("MailBox/BottomUI/GetAll");
+        Click("MailBox/BottomUI/GetAll");
         Assert.True(Flew("没有可以领取的附件"));
-        Player.Toggle("bottomBar/btnList/mailBtn", false);
+        Toggle("bottomBar/btnList/mailBtn", false);
     }
 
     [Fact]
@@ -152,18 +146,18 @@ public class ChatMailSettingsTests
     {
         s.Servers.NewMail("J69旧信", null, "999#10");
         Require(() => ServerData.mailBox.Any(m => m.Title == "J69旧信"), 5, "new mail");
-        Player.Toggle("bottomBar/btnList/mailBtn", true);
-        Tap("MailBox/BottomUI/GetAll");
+        Toggle("bottomBar/btnList/mailBtn", true);
+        Click("MailBox/BottomUI/GetAll");
         Require(() => ServerData.mailBox.Single(m => m.Title == "J69旧信").Read, 5, "read and taken");
 
-        Tap("MailBox/BottomUI/DeleteReaded");
+        Click("MailBox/BottomUI/DeleteReaded");
         Assert.Null(MailRow("J69旧信"));
         Assert.DoesNotContain(ServerData.mailBox, m => m.Title == "J69旧信");
         Require(() => s.RoleOnServer().Mails.All(m => m.Title != "J69旧信"), 5, "deleted on the server");
 
-        Player.Click("MailBox/BottomUI/DeleteReaded");
+        Click("MailBox/BottomUI/DeleteReaded");
         Assert.True(Flew("没有已读邮件"));
-        Player.Toggle("bottomBar/btnList/mailBtn", false);
+        Toggle("bottomBar/btnList/mailBtn", false);
     }
 
     /// <summary>Path of the mail list row whose title holds `title`, or null.</summary>
@@ -177,7 +171,7 @@ public class ChatMailSettingsTests
     [Fact]
     public void J70_GeneralSettings_AreKeptAcrossARestart()
     {
-        Player.Toggle("stateUI/bottomUI/optionBtn", true);
+        Toggle("stateUI/bottomUI/optionBtn", true);
         var page = "GameSetting(Clone)/page/";
         var names = new[] { "closeDrop", "closeSkillEffect", "closeDmageText", "qualitySetting/on", "deadReborn" };
         var before = names.Select(n => Player.Find(page + n).GetComponent<Toggle>().isOn).ToArray();
@@ -186,7 +180,7 @@ public class ChatMailSettingsTests
         {
             foreach (var n in names)
             {
-                Player.Click(page + n);
+                Click(page + n);
             }
             // A drag of the volume slider.
             Player.Find(page + "closeSound/sound").GetComponent<Slider>().value = 0.25f;
@@ -211,57 +205,63 @@ public class ChatMailSettingsTests
             Player.PlayerPrefsPath = null;
             for (int i = 0; i < names.Length; i++)
             {
-                Player.Toggle(page + names[i], before[i]);
+                Toggle(page + names[i], before[i]);
             }
             Player.Find(page + "closeSound/sound").GetComponent<Slider>().value = volume;
-            Player.Toggle("stateUI/bottomUI/battleBtn", true);
+            Toggle("stateUI/bottomUI/battleBtn", true);
         }
     }
 
     [Fact]
     public void J71_AutoPotion_SetUp_ThenDrinksBelowTheThreshold()
     {
-        Player.Toggle("stateUI/bottomUI/optionBtn", true);
+        Toggle("stateUI/bottomUI/optionBtn", true);
         var row = "DrugContent/hpRecover/";
-        Tap(row + "setBtn");
-        Tap("window/yesBtn");
+        Click(row + "setBtn");
+        Click("window/yesBtn");
         Assert.True(Flew("请先选择物品"));
-        Tap(PickerSlot(452));
-        Tap("window/yesBtn");
+        Click(PickerSlot(452));
+        Click("window/yesBtn");
         Assert.True(Flew("药品使用等级过高，无法上阵"));
-        Tap(row + "setBtn");
-        Tap(PickerSlot(451));
-        Tap("window/yesBtn");
+        Click(row + "setBtn");
+        Click(PickerSlot(451));
+        Click("window/yesBtn");
         Assert.Equal("金创药(小)", TextAt(row + "Name"));
         Assert.Equal(451, PlayerCache.RestoreInUnity<int>("血药"));
         Assert.Equal("451", Player.Find("drugList/slot1/Content/itemSlot(Clone)/item").GetComponent<Image>().sprite.name);
         for (int i = 0; i < 20 && TextAt(row + "Rate") != "95%"; i++)
         {
-            Player.Click(row + "Rate/add");
+            Click(row + "Rate/add");
         }
         Assert.Equal("95%", TextAt(row + "Rate"));
-        Player.Toggle("DrugContent/hpRecover", true);
-        Player.Toggle("stateUI/bottomUI/battleBtn", true);
+        Toggle("DrugContent/hpRecover", true);
+        Toggle("stateUI/bottomUI/battleBtn", true);
         var potions = Potions();
         try
         {
             // To a map with monsters: they hurt the role below 95%.
-            Player.Toggle("bottomBar/btnList/mapBtn", true);
-            Player.Toggle("PublicArea/btnList/Viewport/Content/tab", true);
-            Tap("PublicArea/Viewport/Content/area");
-            Tap("SmallMap/page/mapContent/Viewport/Content/map");
-            Require(() => Potions() < potions, 20, "a potion drunk");
+            Toggle("bottomBar/btnList/mapBtn", true);
+            Toggle("PublicArea/btnList/Viewport/Content/tab", true);
+            Click("PublicArea/Viewport/Content/area");
+            Click("SmallMap/page/mapContent/Viewport/Content/map");
+            Require(() => TextAt("bottomBar/mapName") != "新手村", 5, "on the monsters' map");
+            lock (s.Servers.World.Lock)
+            {
+                // A hard hit: the next blow the server reports leaves the role at half its HP.
+                s.RoleOnServer().CurHp = s.Servers.World.MaxHp(s.RoleOnServer()) / 2;
+            }
+            Require(() => { lock (s.Servers.World.Lock) { var r = s.RoleOnServer(); System.Console.Error.WriteLine($"DIAG hp={r.CurHp} dead={r.Dead} map={r.CurMap} in={r.InGame} mons={r.Mons.Count} revive={r.ReviveAt} pot={Potions()} auto={OptionPage.hpAutoSwitch} rate={OptionPage.hpRate} item={OptionPage.hpItemId} cli={BattleInstance.GetInstance().FindRoleInMap(ServerData.GetRoleUid())?.roleNetBean?.Hp}"); } Player.RunFor(0.5); return Potions() < potions; }, 20, "a potion drunk");
             Require(() => Visible("drugList/slot1/Cd"), 5, "potion cooldown shown");
         }
         finally
         {
-            Player.Toggle("stateUI/bottomUI/optionBtn", true);
-            Player.Toggle("DrugContent/hpRecover", false);
-            Player.Toggle("stateUI/bottomUI/battleBtn", true);
-            Player.Toggle("bottomBar/btnList/mapBtn", true);
-            Player.Toggle("PublicArea/btnList/Viewport/Content/tab(Clone)[0]", true);
-            Tap("PublicArea/Viewport/Content/area");
-            Tap("window/yesBtn");
+            Toggle("stateUI/bottomUI/optionBtn", true);
+            Toggle("DrugContent/hpRecover", false);
+            Toggle("stateUI/bottomUI/battleBtn", true);
+            Toggle("bottomBar/btnList/mapBtn", true);
+            Toggle("PublicArea/btnList/Viewport/Content/tab(Clone)[0]", true);
+            Click("PublicArea/Viewport/Content/area");
+            Click("window/yesBtn");
             Require(() => TextAt("bottomBar/mapName") == "新手村", 5, "back in town");
         }
     }
@@ -285,24 +285,24 @@ public class ChatMailSettingsTests
     [Fact]
     public void J72_AutoRecycleRules_AreSentToTheServer()
     {
-        Player.Toggle("stateUI/bottomUI/optionBtn", true);
+        Toggle("stateUI/bottomUI/optionBtn", true);
         var normal = "RecycleSetting/normalRecycle";
         var auto = Player.Find(normal).GetComponent<Toggle>().isOn;
         var level = int.Parse(TextAt("RecycleSetting/goodRecycle/Rate"));
         try
         {
-            Player.Toggle(normal, !auto);
+            Toggle(normal, !auto);
             Require(() => Rule(0)?.Auto == !auto, 5, "normal tier sent");
-            Player.Click("RecycleSetting/goodRecycle/Rate/add");
+            Click("RecycleSetting/goodRecycle/Rate/add");
             Assert.Equal("" + (level + 1), TextAt("RecycleSetting/goodRecycle/Rate"));
             Require(() => Rule(1)?.MinLevel == level + 1, 5, "good tier min level sent");
             Assert.Equal(4, s.RoleOnServer().Info.RecycleLevels.Count);
         }
         finally
         {
-            Player.Toggle(normal, auto);
-            Player.Click("RecycleSetting/goodRecycle/Rate/dec");
-            Player.Toggle("stateUI/bottomUI/battleBtn", true);
+            Toggle(normal, auto);
+            Click("RecycleSetting/goodRecycle/Rate/dec");
+            Toggle("stateUI/bottomUI/battleBtn", true);
         }
     }
 
