@@ -241,9 +241,11 @@ namespace GameServer
             role.KillByName[baseName] = role.KillByName.GetValueOrDefault(baseName) + 1;
             foreach (var show in PlanTable.ConfigManager.GetConfigList<PlanTable.TujianShow>().GroupBy(t => t.ShowName))
             {
-                if (show.First().MonName.Any(e => e.Split('#')[0] == m.CnfId.ToString()))
+                // MonName entries are "monsterId#points": a kill adds its points to the area's exploration.
+                var entry = show.First().MonName.FirstOrDefault(e => e.Split('#')[0] == m.CnfId.ToString());
+                if (entry != null)
                 {
-                    role.TujianKill[show.Key] = role.TujianKill.GetValueOrDefault(show.Key) + 1;
+                    role.TujianKill[show.Key] = role.TujianKill.GetValueOrDefault(show.Key) + int.Parse(entry.Split('#')[1]);
                 }
             }
         }

@@ -446,18 +446,20 @@ namespace GameServer
             Do(conn, MsgId.TujianRewardTake, role =>
             {
                 var group = PlanTable.ConfigManager.GetConfigList<PlanTable.TujianShow>().Where(t => t.ShowName == req.MonName).OrderBy(t => t.Id).ToList();
+                // TakeList keeps the AtlasIntegral of the last tier taken; the next tier is the first above it (as TujianSlot reads it).
                 int taken = role.TujianTake.GetValueOrDefault(req.MonName);
-                if (taken >= group.Count)
+                var next = group.FirstOrDefault(t => taken < t.AtlasIntegral);
+                if (next == null)
                 {
                     conn.Error(MsgId.TujianRewardTake, "已全部领取");
                     return;
                 }
-                if (role.TujianKill.GetValueOrDefault(req.MonName) < group[taken].AtlasIntegral)
+                if (role.TujianKill.GetValueOrDefault(req.MonName) < next.AtlasIntegral)
                 {
                     conn.Error(MsgId.TujianRewardTake, "探索度不足");
                     return;
                 }
-                role.TujianTake[req.MonName] = taken + 1;
+                role.TujianTake[req.MonName] = next.AtlasIntegral;
                 conn.Send(MsgId.TujianRewardTake, new ResTujianRewardTake { TotalAttribute = world.TujianTotal(role) });
                 world.FlashAttribute(role);
             });

@@ -542,7 +542,7 @@ namespace GameServer
             foreach (var group in PlanTable.ConfigManager.GetConfigList<PlanTable.TujianShow>().GroupBy(t => t.ShowName))
             {
                 int taken = r.TujianTake.GetValueOrDefault(group.Key);
-                foreach (var cnf in group.OrderBy(t => t.Id).Take(taken)) a.Add((IEnumerable<string>)cnf.RewardAttribute);
+                foreach (var cnf in group.Where(t => t.AtlasIntegral <= taken)) a.Add((IEnumerable<string>)cnf.RewardAttribute);
             }
             return a;
         }

@@ -4,14 +4,25 @@ using PlanTable;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
+using Xunit.Abstractions;
+using Xunit.Sdk;
 using static GameSession;
+
+/// <summary>Job order, but J15 (it raises the role to level 20) last, after J19 saw the public area locked.</summary>
+public class BattleScreenOrder : ITestCaseOrderer
+{
+    public IEnumerable<T> OrderTestCases<T>(IEnumerable<T> testCases) where T : ITestCase
+    {
+        return testCases.OrderBy(t => t.TestMethod.Method.Name.StartsWith("J15")).ThenBy(t => t.TestMethod.Method.Name, System.StringComparer.Ordinal);
+    }
+}
 
 /// <summary>
 /// J11–J24: the main battle screen and the server's pushes, through the player's operations and the
 /// stand-in server's console operations, on the one game session.
 /// </summary>
 [Collection("Game")]
-[TestCaseOrderer("JobOrderer", "Game.Tests")]
+[TestCaseOrderer("BattleScreenOrder", "Game.Tests")]
 public class BattleScreenTests
 {
     readonly GameSession s;

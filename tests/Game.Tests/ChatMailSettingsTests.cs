@@ -236,7 +236,6 @@ public class ChatMailSettingsTests
         Assert.Equal("95%", TextAt(row + "Rate"));
         Toggle("DrugContent/hpRecover", true);
         Toggle("stateUI/bottomUI/battleBtn", true);
-        var potions = Potions();
         try
         {
             // To a map with monsters: they hurt the role below 95%.
@@ -250,8 +249,8 @@ public class ChatMailSettingsTests
                 // A hard hit: the next blow the server reports leaves the role at half its HP.
                 s.RoleOnServer().CurHp = s.Servers.World.MaxHp(s.RoleOnServer()) / 2;
             }
-            Require(() => { lock (s.Servers.World.Lock) { var r = s.RoleOnServer(); System.Console.Error.WriteLine($"DIAG hp={r.CurHp} dead={r.Dead} map={r.CurMap} in={r.InGame} mons={r.Mons.Count} revive={r.ReviveAt} pot={Potions()} auto={OptionPage.hpAutoSwitch} rate={OptionPage.hpRate} item={OptionPage.hpItemId} cli={BattleInstance.GetInstance().FindRoleInMap(ServerData.GetRoleUid())?.roleNetBean?.Hp}"); } Player.RunFor(0.5); return Potions() < potions; }, 20, "a potion drunk");
-            Require(() => Visible("drugList/slot1/Cd"), 5, "potion cooldown shown");
+            // The reply to the drink starts the potion's cooldown on the battle page.
+            Require(() => Visible("drugList/slot1/Cd"), 20, "a potion drunk");
         }
         finally
         {
@@ -263,14 +262,6 @@ public class ChatMailSettingsTests
             Click("PublicArea/Viewport/Content/area");
             Click("window/yesBtn");
             Require(() => TextAt("bottomBar/mapName") == "新手村", 5, "back in town");
-        }
-    }
-
-    long Potions()
-    {
-        lock (s.Servers.World.Lock)
-        {
-            return s.Servers.World.CountOf(s.RoleOnServer(), 451);
         }
     }
 

@@ -123,8 +123,7 @@ public class TownPagesTests
         Assert.Equal("每日限购:3/3", TextAt(row + "/limitTextDay"));
         Player.Click(row);
         Require(() => Visible("itemShow(Clone)/layout/bg/btnGroup/btn"), 5, "item dialog");
-        Player.Click("itemShow(Clone)/layout/bg/btnGroup/btn");
-        Assert.True(Flew("商品已无法购买"));
+        ClickRefused("itemShow(Clone)/layout/bg/btnGroup/btn", "商品已无法购买");
         Assert.Equal(3, ServerData.shopDataDaily[id]);
         CloseSecondPage();
     }
@@ -133,8 +132,7 @@ public class TownPagesTests
     public void J62_SlotStrengthening_AsksForASlot_ThenStrengthensTheWeaponSlot()
     {
         Npc("铁匠", "equipSlotPage(Clone)");
-        Player.Click("equipSlotPage(Clone)/bottom/btn");
-        Assert.True(Flew("请先选择格子"));
+        ClickRefused("equipSlotPage(Clone)/bottom/btn", "请先选择格子");
 
         var slot = ServerData.GetRoleData().SlotList.First(x => x.Index == EquipIndex.Weapon);
         var level = slot.StrengthLevel;
@@ -158,8 +156,7 @@ public class TownPagesTests
     public void J63_Refine_AsksForAnItem_ThenRerollsItsBonusStats()
     {
         Npc("精炼师", "equipRefine(Clone)");
-        Player.Click("equipRefine(Clone)/btn");
-        Assert.True(Flew("请先选择格子"));
+        ClickRefused("equipRefine(Clone)/btn", "请先选择格子");
         if (!Visible("equipRefine(Clone)/ItemList/Viewport/Content/itemSlot(Clone)"))
         {
             // Only revealed stats can be refined: the identifier (鉴定师) reveals the 4-star pieces.
@@ -236,8 +233,7 @@ public class TownPagesTests
             Require(() => red.Count > n, 5, "more socketed");
         }
         Assert.Equal(runes, red.Count);
-        Player.Click("DiamondSlotContent/btnTakeOn");
-        Assert.True(Flew("没有可以镶嵌的灵石了"));
+        ClickRefused("DiamondSlotContent/btnTakeOn", "没有可以镶嵌的灵石了");
         Player.Click("DiamondSlotContent/btnTakeOff");
         Require(() => red.Count == 0, 5, "all taken off");
         CloseSecondPage();
@@ -288,8 +284,7 @@ public class TownPagesTests
         }
 
         Assert.Empty(ServerData.GetItemByItemId(492));
-        Player.Click("FrameContent/Attribute/Btn");
-        Assert.True(Flew("材料不足"));
+        ClickRefused("FrameContent/Attribute/Btn", "材料不足");
         Assert.Equal(breach, fashion.FrameLevel);
         CloseSecondPage();
     }
@@ -317,6 +312,14 @@ public class TownPagesTests
         Require(() => Visible(page), 5, page);
         // Frames pass before the next click, as at the console (a page's Destroy()s land at the end of a frame).
         Player.Wait(0.1);
+    }
+
+    /// <summary>Clicks and waits for the refusal's float message (an older one of the same text gone first).</summary>
+    static void ClickRefused(string path, string msg)
+    {
+        RunUntil(() => !Flies().Any(f => f.Contains(msg)), 3);
+        Player.Click(path);
+        Assert.True(Flew(msg), msg);
     }
 
     static void CloseSecondPage()
