@@ -200,7 +200,7 @@ public class WoLongPage : MonoBehaviour
         {
             var dic = new LogicSer.Attribute();
             dic.Add(defence.Attribute);
-            defenceDmgText.text = extendItemShowCell.GetAttributeText(dic, "\t");
+            defenceDmgText.text = extendItemShowCell.GetAttributeText(dic, "\t", true);
         }
         if (defenceNext != null)
         {
@@ -224,7 +224,7 @@ public class WoLongPage : MonoBehaviour
         {
             var dic = new LogicSer.Attribute();
             dic.Add(attack.Attribute);
-            attackDmgText.text = extendItemShowCell.GetAttributeText(dic, "\t");
+            attackDmgText.text = extendItemShowCell.GetAttributeText(dic, "\t", true);
         }
         if (attackNext != null)
         {

@@ -176,6 +176,7 @@ public class ChatMailSettingsTests
         var names = new[] { "closeDrop", "closeSkillEffect", "closeDmageText", "qualitySetting/on", "deadReborn" };
         var before = names.Select(n => Player.Find(page + n).GetComponent<Toggle>().isOn).ToArray();
         var volume = AudioListener.volume;
+        var prefs = Player.PlayerPrefsPath;
         try
         {
             foreach (var n in names)
@@ -191,7 +192,7 @@ public class ChatMailSettingsTests
             // The restarted game reads its PlayerPrefs file, as InitAllData does at the start.
             var copy = Path.Combine(s.Temp, "restart", "PlayerPrefs.txt");
             Directory.CreateDirectory(Path.GetDirectoryName(copy));
-            File.Copy(Player.PlayerPrefsPath, copy, true);
+            File.Copy(prefs, copy, true);
             Player.PlayerPrefsPath = copy;
             Assert.Equal(!before[0], PlayerCache.RestoreInUnity<bool>("物品掉落"));
             Assert.Equal(!before[1], PlayerCache.RestoreInUnity<bool>("skillEffect"));
@@ -202,7 +203,7 @@ public class ChatMailSettingsTests
         }
         finally
         {
-            Player.PlayerPrefsPath = null;
+            Player.PlayerPrefsPath = prefs;
             for (int i = 0; i < names.Length; i++)
             {
                 Toggle(page + names[i], before[i]);
