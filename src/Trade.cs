@@ -126,6 +126,7 @@ public class Trade : MonoBehaviour
     private IEnumerator LoadAllSellingList()
     {
         var close = false;
+        itemContent.CloseAllChild();
         var index = 0;
         for (int i = 0, cnt = shopList.List.Count; i < cnt; i++)
         {
@@ -193,6 +194,7 @@ public class Trade : MonoBehaviour
         net.SendAndListen<ReqShowSelfSellItem, ResShowSelfSellItem>(MsgId.ShowSelfSellItem, (res) =>
         {
             var close = false;
+            itemContent.CloseAllChild();
             var index = 0;
             foreach (var bean in res.List)
             {
@@ -244,6 +246,7 @@ public class Trade : MonoBehaviour
         net.SendAndListen<ReqShopShowSelfHistory, ResShopShowSelfHistory>(MsgId.ShopShowSelfHistory, (res) =>
         {
             var close = false;
+            itemContent.CloseAllChild();
             var index = 0;
             foreach (var bean in res.List)
             {
@@ -281,6 +284,7 @@ public class Trade : MonoBehaviour
     private void LoadMyPackage()
     {
         var close = false;
+        itemContent.CloseAllChild();
         var index = 0;
         ServerData.AllPackageItem((item) =>
         {

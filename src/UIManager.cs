@@ -469,7 +469,7 @@ public class UIManager : MonoBehaviour
             bool locked = true;
             EventManager.Add(EventManager.EType.LevelUp, () =>
             {
-                if (role.Level >= unlockCnf.OpenCross)
+                if (ServerData.RoleLevel() >= unlockCnf.OpenCross)
                 {
                     node.SetLockOff();
                     if(node.gameObject.activeSelf == false)
@@ -487,7 +487,7 @@ public class UIManager : MonoBehaviour
         }
         return () =>
         {
-            if(role.Level < unlockCnf.OpenCross)
+            if(ServerData.RoleLevel() < unlockCnf.OpenCross)
             {
                 ExtentOfTips.Fly(string.Format("等级{0}解锁{1}", unlockCnf.OpenCross, unlockCnf.Name));
                 return false;

@@ -534,9 +534,11 @@ namespace GameServer
                 {
                     var p = dot.Split('#');
                     var mon = PlanTable.ConfigManager.GetConfigById<PlanTable.Monster>(int.Parse(p[0]));
+                    // The Monster table has no fighting stats: a guard's grow with the stage, so that a
+                    // role of the unlock level clears the first stages and later ones need the scrolls.
                     for (int i = 0; i < int.Parse(p[1]); i++)
                     {
-                        enemies.Add(TowerMon(mon?.Name ?? "卧龙守将", mon?.Id ?? 0, 800 + stage * 400, 20 + stage * 8, 5 + stage * 3, stage * 5, enemies.Count));
+                        enemies.Add(TowerMon(mon?.Name ?? "卧龙守将", mon?.Id ?? 0, 200 + stage * 60, 8 + stage * 2, stage, stage, enemies.Count));
                     }
                 }
                 var rounds = Fight(role, enemies, ScrollValue(2, wl.WLAttackLevel), ScrollValue(1, wl.WLDefenceLevel), 720, out bool win);

@@ -1,8 +1,9 @@
 // Stands in for the game's login, logic and chat servers and the asset bundle host, started
 // together (in-process for tests through Servers.Start), and for the servers' operator console:
 // the notices only a server starts (red envelopes, broadcast line, captcha, new mail, zero-time
-// reset, PK points, recycle rate, being killed / killing, guild notices, charge) and dropping a
-// client's game connection. Each push goes to every role that is in the game.
+// reset, PK points, recycle rate, being killed / killing, guild notices, charge, the role slain on
+// its map, another player walking in) and dropping a client's game connection. Each push goes to
+// every role that is in the game.
 using System;
 using System.Collections.Generic;
 using System.Linq;

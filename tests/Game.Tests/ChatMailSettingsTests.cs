@@ -216,12 +216,19 @@ public class ChatMailSettingsTests
     [Fact]
     public void J71_AutoPotion_SetUp_ThenDrinksBelowTheThreshold()
     {
+        var world = s.Servers.World;
+        lock (world.Lock)
+        {
+            // The server hands the role a 太阳水, a potion for level 40.
+            world.Notify(s.RoleOnServer(), world.Give(s.RoleOnServer(), world.ParseItems(new[] { "460#1" })));
+        }
+        Require(() => ServerData.GetItemByItemId(460).Count > 0, 5, "太阳水 in the bag");
         Toggle("stateUI/bottomUI/optionBtn", true);
         var row = "DrugContent/hpRecover/";
         Click(row + "setBtn");
         Click("window/yesBtn");
         Assert.True(Flew("请先选择物品"));
-        Click(PickerSlot(452));
+        Click(PickerSlot(460));
         Click("window/yesBtn");
         Assert.True(Flew("药品使用等级过高，无法上阵"));
         Click(row + "setBtn");
@@ -245,10 +252,10 @@ public class ChatMailSettingsTests
             Click("PublicArea/Viewport/Content/area");
             Click("SmallMap/page/mapContent/Viewport/Content/map");
             Require(() => TextAt("bottomBar/mapName") != "新手村", 5, "on the monsters' map");
-            lock (s.Servers.World.Lock)
+            lock (world.Lock)
             {
                 // A hard hit: the next blow the server reports leaves the role at half its HP.
-                s.RoleOnServer().CurHp = s.Servers.World.MaxHp(s.RoleOnServer()) / 2;
+                s.RoleOnServer().CurHp = world.MaxHp(s.RoleOnServer()) / 2;
             }
             // The reply to the drink starts the potion's cooldown on the battle page.
             Require(() => Visible("drugList/slot1/Cd"), 20, "a potion drunk");
