@@ -1,9 +1,9 @@
 // Stands in for the game's login, logic and chat servers and the asset bundle host, started
 // together (in-process for tests through Servers.Start), and for the servers' operator console:
 // the notices only a server starts (red envelopes, broadcast line, captcha, new mail, zero-time
-// reset, PK points, recycle rate, being killed / killing, guild notices, charge, the role slain on
-// its map, another player walking in) and dropping a client's game connection. Each push goes to
-// every role that is in the game.
+// reset, PK points, recycle rate, being killed / killing, guild notices, charge, market sales to
+// other players, the role slain on its map, another player walking in) and dropping a client's game
+// connection. Each push goes to every role that is in the game.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -191,6 +191,21 @@ namespace GameServer
             }));
         }
 
+        /// <summary>Other players buy every market listing of the role: it is paid the price and the sale goes to its history.</summary>
+        public int Sold()
+        {
+            return Each(r =>
+            {
+                foreach (var bean in World.Market.Where(b => World.MarketSeller.GetValueOrDefault(b.Id) == r).ToList())
+                {
+                    World.Market.Remove(bean);
+                    World.MarketSeller.Remove(bean.Id);
+                    r.SoldHistory.Add(bean);
+                    World.Notify(r, World.Give(r, new[] { World.NewItem(ServerData.gameGoldId, bean.Price.Count, 0) }));
+                }
+            });
+        }
+
         /// <summary>A recharge arrives: the seed's ChargeItems.</summary>
         public int Charge()
         {
@@ -220,7 +235,7 @@ namespace GameServer
             return Each(r => r.Conn.Close());
         }
 
-        public const string Help = "commands: hongbao small|large, notice [text], captcha, mail [title], zerotime, pk <point>, recycle <rate>, killed, kill, guild join|leave, guildreq, charge, die, rival [name], drop, quit";
+        public const string Help = "commands: hongbao small|large, notice [text], captcha, mail [title], zerotime, pk <point>, recycle <rate>, killed, kill, guild join|leave, guildreq, charge, sold, die, rival [name], drop, quit";
 
         /// <summary>One console line; returns what to print.</summary>
         public string Command(string line)
@@ -243,6 +258,7 @@ namespace GameServer
                 case "guild": n = GuildEnter(arg != "leave"); break;
                 case "guildreq": n = GuildRequest(); break;
                 case "charge": n = Charge(); break;
+                case "sold": n = Sold(); break;
                 case "die": n = Die(); break;
                 case "rival": n = Rival(arg); break;
                 case "drop": n = DropGame(); break;

@@ -228,6 +228,7 @@ public class RolePageTests : IDisposable
         Give("519#2");
         GiveEquip(186, 4);
         GiveEquip(196, 5);
+        GiveEquip(151, 0);
         Open("packBtn");
         BagTab(0);
         Assert.True(Visible(Cell(Bag, "道士手镯") + "/unlock"));
@@ -240,7 +241,12 @@ public class RolePageTests : IDisposable
         Require(() => bracelet.AttributeSuper != null, 5, "revealed");
         Require(() => Visible("itemShow(Clone)/layout/bg"), 5, "the dialog again");
         Assert.DoesNotContain("???", TextAt("itemShow(Clone)/layout/bg/attribute1/Content/Text"));
+        Assert.True(Rows().Length > 1);
         Assert.False(Visible(Cell(Bag, "道士手镯") + "/unlock"));
+        CloseOverlays();
+        // The next dialog shows only its own rows.
+        Item("木剑");
+        Assert.Equal(new[] { "攻击:2-5" }, Rows());
         CloseOverlays();
 
         Npc("鉴定师", "equipLook(Clone)");
@@ -510,6 +516,9 @@ public class RolePageTests : IDisposable
         var group = Player.Find("itemShow(Clone)/layout/bg/btnGroup");
         return group == null ? new string[0] : Children(group.transform).Where(b => b.gameObject.activeSelf).Select(b => b.Find("val").GetComponent<Text>().text).ToArray();
     }
+
+    static string[] Rows() => Children(Player.Find("itemShow(Clone)/layout/bg/attribute1/Content").transform)
+        .Where(r => r.gameObject.activeSelf).Select(r => r.GetComponent<Text>().text).ToArray();
 
     static void Confirm(string msg)
     {
