@@ -241,8 +241,9 @@ namespace GameServer
             role.KillByName[baseName] = role.KillByName.GetValueOrDefault(baseName) + 1;
             foreach (var show in PlanTable.ConfigManager.GetConfigList<PlanTable.TujianShow>().GroupBy(t => t.ShowName))
             {
-                // MonName entries are "monsterId#points": a kill adds its points to the area's exploration.
-                var entry = show.First().MonName.FirstOrDefault(e => e.Split('#')[0] == m.CnfId.ToString());
+                // MonName entries are "monsterId#points" (the "鸡1" rows of the Monster table): a kill of
+                // that monster kind adds its points to the area's exploration.
+                var entry = show.First().MonName.FirstOrDefault(e => World.BaseName(PlanTable.ConfigManager.GetConfigById<PlanTable.Monster>(int.Parse(e.Split('#')[0]))?.Name ?? "") == baseName);
                 if (entry != null)
                 {
                     role.TujianKill[show.Key] = role.TujianKill.GetValueOrDefault(show.Key) + int.Parse(entry.Split('#')[1]);
@@ -364,7 +365,7 @@ namespace GameServer
         /// <summary>
         /// Plays a challenge as rounds of 250 ms (as the client replays them): round 0 places the role
         /// and the enemies, then each round the role hits the first living enemy and every living
-        /// enemy hits back, enemies recover. Ends when a side is dead or the rounds run out.
+        /// enemy hits back; enemies recover once a second. Ends when a side is dead or the rounds run out.
         /// </summary>
         List<FastBattleData> Fight(Role role, List<Mon> enemies, int dmgIncr, int dmgDesc, int maxRounds, out bool win)
         {
@@ -411,7 +412,8 @@ namespace GameServer
                     }
                 }
                 if (hp <= 0) break;
-                foreach (var m in enemies.Where(m => m.Hp > 0 && m.Recover > 0 && m.Hp < m.MaxHp))
+                // Recover is per second (the page shows "每秒回血"): every fourth 250 ms round.
+                foreach (var m in enemies.Where(m => (i + 1) % 4 == 0 && m.Hp > 0 && m.Recover > 0 && m.Hp < m.MaxHp))
                 {
                     int rec = Math.Min(m.Recover, m.MaxHp - m.Hp);
                     m.Hp += rec;
