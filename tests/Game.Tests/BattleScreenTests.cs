@@ -54,7 +54,7 @@ public class BattleScreenTests
     [Fact]
     public void J12_MainTask_HandsInMetTasks_AndAlertsTheUnmetOne()
     {
-        LevelTo(5);
+        s.LevelTo(5, pushMainTask: true);
         CloseDialogs();
         var data = ServerData.GetRoleData();
         int handedIn = 0;
@@ -116,7 +116,7 @@ public class BattleScreenTests
     [Fact]
     public void J15_PkMap_SelectsAnotherPlayerAsTarget()
     {
-        LevelTo(20);
+        s.LevelTo(20, pushMainTask: true);
         CloseDialogs();
         OpenMapTab("公共区域");
         Click(PathTo(Row("PublicArea/Viewport/Content", "TitleBg/Text", "矿洞")));
@@ -221,7 +221,7 @@ public class BattleScreenTests
         {
             OpenMapTab("公共区域");
             Assert.True(Flew("等级7解锁公共区域"));
-            LevelTo(7);
+            s.LevelTo(7, pushMainTask: true);
             Require(() => OpenDialogs().Any(d => d.Find("window/msgWin/port/Content/msg").GetComponent<Text>().text.StartsWith("公共区域已解锁")), 5, "unlock alert");
             CloseDialogs();
         }
@@ -310,7 +310,7 @@ public class BattleScreenTests
         Assert.Equal(diamonds + 6480, ServerData.diamondCnt);
         CloseDialogs();
 
-        LevelTo(ServerData.RoleLevel() + 1);
+        s.LevelTo(ServerData.RoleLevel() + 1, pushMainTask: true);
         Require(() => data.RoleAttribute.Hp == s.RoleOnServer().Info.RoleAttribute.Hp, 5, "attributes pushed");
     }
 
@@ -335,14 +335,6 @@ public class BattleScreenTests
     }
 
     // ---- helpers ----
-
-    static void CloseDialogs()
-    {
-        for (int i = 0; i < 30 && OpenDialogs().Count > 0; i++)
-        {
-            Click(Visible("window/confirmBtn") ? "window/confirmBtn" : "window/noBtn");
-        }
-    }
 
     static void ToBattle()
     {
@@ -392,29 +384,6 @@ public class BattleScreenTests
         Require(() => BattleInstance.GetInstance().CurMap().Id == 188, 5, "back in town");
     }
 
-    /// <summary>The server gives the role the exp to reach the level (ItemChangeNotify; AttributeNotify on level-up).</summary>
-    void LevelTo(int level)
-    {
-        var w = s.Servers.World;
-        lock (w.Lock)
-        {
-            var info = s.RoleOnServer().Info;
-            long need = -info.CurExp;
-            for (int lv = info.Level; lv < level; lv++)
-            {
-                need += lv.GetConfigById<Upgrade>().exp;
-            }
-            if (info.Level >= level || need <= 0)
-            {
-                return;
-            }
-            w.Notify(s.RoleOnServer(), w.Give(s.RoleOnServer(), new List<LogicSer.Item> { w.NewItem(ServerData.gameExpId, need, 1) }));
-            w.PushMainTask(s.RoleOnServer());
-        }
-        Require(() => ServerData.RoleLevel() >= level, 5, "level " + level);
-        Player.RunFor(0.3);
-    }
-
     static BattleRole RoleNamed(string name)
     {
         return BattleInstance.GetInstance().RoleMap.Values.FirstOrDefault(r => r.gameObject.activeInHierarchy && r.transform.Find("roleName").GetComponent<Text>().text == name);
@@ -423,17 +392,5 @@ public class BattleScreenTests
     static Transform Row(string list, string textPath, string text)
     {
         return Children(Player.Find(list).transform).FirstOrDefault(t => t.gameObject.activeSelf && t.Find(textPath)?.GetComponent<Text>()?.text == text);
-    }
-
-    /// <summary>A console path to the node: every segment with its index among same-named siblings.</summary>
-    static string PathTo(Transform t)
-    {
-        var parts = new List<string>();
-        for (; t != null; t = t.parent)
-        {
-            int k = t.parent == null ? 0 : Children(t.parent).TakeWhile(c => c != t).Count(c => c.name == t.name);
-            parts.Insert(0, t.name + "[" + k + "]");
-        }
-        return string.Join("/", parts);
     }
 }

@@ -20,10 +20,7 @@ public class ChatMailSettingsTests
     {
         s = session;
         s.InGame();
-        while (DialogText() != null)
-        {
-            Click(Visible("window/confirmBtn") ? "window/confirmBtn" : "window/noBtn");
-        }
+        CloseDialogs();
         Toggle("stateUI/bottomUI/battleBtn", true);
     }
 
@@ -217,11 +214,8 @@ public class ChatMailSettingsTests
     public void J71_AutoPotion_SetUp_ThenDrinksBelowTheThreshold()
     {
         var world = s.Servers.World;
-        lock (world.Lock)
-        {
-            // The server hands the role a 太阳水, a potion for level 40.
-            world.Notify(s.RoleOnServer(), world.Give(s.RoleOnServer(), world.ParseItems(new[] { "460#1" })));
-        }
+        // The server hands the role a 太阳水, a potion for level 40.
+        s.Give("460#1");
         Require(() => ServerData.GetItemByItemId(460).Count > 0, 5, "太阳水 in the bag");
         Toggle("stateUI/bottomUI/optionBtn", true);
         var row = "DrugContent/hpRecover/";

@@ -6,6 +6,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 using static GameSession;
+using static Steps;
 
 /// <summary>
 /// J25–J39: the role page (bag, item dialog, paper doll, character panel, skills, recycling, hero),
@@ -33,7 +34,7 @@ public class RolePageTests : IDisposable
     [Fact]
     public void J25_Bag_TabsListEquipmentPropsAndSundries_WithTheCapacity()
     {
-        Give("3#100");
+        s.Give("3#100");
         Open("packBtn");
         var bag = ServerData.GetRoleData().Package;
 
@@ -51,7 +52,7 @@ public class RolePageTests : IDisposable
     [Fact]
     public void J26_UseItem_OneExpScroll_AndSeveralPills()
     {
-        Give("461#2", "499#3");
+        s.Give("461#2", "499#3");
         Open("packBtn");
         BagTab(1);
         var role = ServerData.GetRoleData();
@@ -82,8 +83,8 @@ public class RolePageTests : IDisposable
     [Fact]
     public void J27_Sell_AnEquipment_PartOfAStack_AndAllOfAPotion()
     {
-        GiveEquip(171, 0);
-        Give("509#30", "454#5");
+        s.GiveEquip(171, 0);
+        s.Give("509#30", "454#5");
         Open("packBtn");
         var rate = ServerData.GetRoleData().Package.RecycleRate;
 
@@ -127,9 +128,9 @@ public class RolePageTests : IDisposable
     public void J28_Equip_TheWeapon_ARingRight_AndABraceletLeft()
     {
         LevelTo(20);
-        GiveEquip(181, 1);
-        GiveEquip(177, 1);
-        GiveEquip(176, 1);
+        s.GiveEquip(181, 1);
+        s.GiveEquip(177, 1);
+        s.GiveEquip(176, 1);
         Open("packBtn");
         BagTab(0);
 
@@ -148,7 +149,7 @@ public class RolePageTests : IDisposable
         Open("packBtn");
         if (Worn(EquipIndex.Weapon) == null)
         {
-            GiveEquip(151, 0);
+            s.GiveEquip(151, 0);
             BagTab(0);
             Wear("木剑", "装备", EquipIndex.Weapon, "weapon");
         }
@@ -171,7 +172,7 @@ public class RolePageTests : IDisposable
     [Fact]
     public void J30_Capacity_BagByGoldDiamondAndAds_ThenNoAdLeft_AndStorageByGold()
     {
-        Give("999#2000000", "1#2000");
+        s.Give("999#2000000", "1#2000");
         Open("packBtn");
         var pack = ServerData.GetRoleData().Package;
         var video = ServerData.GetRoleData().VideoTimes;
@@ -209,6 +210,7 @@ public class RolePageTests : IDisposable
         CloseOverlays();
 
         var storage = extendOfConfig.GetConfigById<PlanTable.PackageSlotUnlock>(pack.StorageUnlockTimes + 1);
+        ToTown();
         Npc("仓库管理员", "storagePage(Clone)");
         int first = pack.StorageSize + 50;
         Click($"storagePage(Clone)/storage/Viewport/Content/row(Clone)[{first / 8}]/itemSlot(Clone)[{first % 8}]");
@@ -225,10 +227,10 @@ public class RolePageTests : IDisposable
     public void J31_Identify_FromTheBag_AndOnTheIdentifyPage()
     {
         LevelTo(20);
-        Give("519#2");
-        GiveEquip(186, 4);
-        GiveEquip(196, 5);
-        GiveEquip(151, 0);
+        s.Give("519#2");
+        s.GiveEquip(186, 4);
+        s.GiveEquip(196, 5);
+        s.GiveEquip(151, 0);
         Open("packBtn");
         BagTab(0);
         Assert.True(Visible(Cell(Bag, "道士手镯") + "/unlock"));
@@ -249,6 +251,7 @@ public class RolePageTests : IDisposable
         Assert.Equal(new[] { "攻击:2-5" }, Rows());
         CloseOverlays();
 
+        ToTown();
         Npc("鉴定师", "equipLook(Clone)");
         const string list = "equipLook(Clone)/ItemList";
         Click("equipLook(Clone)/btn1");
@@ -271,7 +274,7 @@ public class RolePageTests : IDisposable
     [Fact]
     public void J32_CharacterPanel_StatsPowerAndExpRateTime()
     {
-        Give("461#1");
+        s.Give("461#1");
         Open("packBtn");
         BagTab(1);
         Item("双倍经验卷");
@@ -292,7 +295,7 @@ public class RolePageTests : IDisposable
     [Fact]
     public void J33_Skills_LevelUpTwice_ThenAtTheTop()
     {
-        Give("560#3", "999#30000");
+        s.Give("560#3", "999#30000");
         Open("skillBtn");
         Require(() => SkillRow("基本剑术") != null, 5, "the skill list");
         var skill = ServerData.GetRoleData().SkillList.First(k => k.SkillId / 10 == 101);
@@ -337,8 +340,8 @@ public class RolePageTests : IDisposable
     public void J35_Recycle_ATierByQuality_WithThePredictedRewards()
     {
         LevelTo(5);
-        GiveEquip(158, 2);
-        GiveEquip(155, 3);
+        s.GiveEquip(158, 2);
+        s.GiveEquip(155, 3);
         Open("recycleBtn");
         var rate = ServerData.GetRoleData().Package.RecycleRate;
 
@@ -398,7 +401,7 @@ public class RolePageTests : IDisposable
     public void J37_Hero_FedAnExpPill_ShowsLevelExpAndStats()
     {
         LevelTo(15);
-        Give("546#3");
+        s.Give("546#3");
         Open("yunshenBtn");
         var hero = ServerData.GetHeroData();
         long pills = Count(546), exp = hero.CurExp;
@@ -420,7 +423,7 @@ public class RolePageTests : IDisposable
     public void J38_Hero_WearsAndTakesOffABelt_AndWearsFromItsBagList()
     {
         LevelTo(15);
-        GiveEquip(158, 1);
+        s.GiveEquip(158, 1);
         Open("yunshenBtn");
         var hero = ServerData.GetHeroData();
 
@@ -460,7 +463,7 @@ public class RolePageTests : IDisposable
     public void J39_Hero_ZhuHun_RaisesAnInheritanceRate()
     {
         LevelTo(15);
-        Give("514#2");
+        s.Give("514#2");
         Open("yunshenBtn");
         Toggle("YuanShenPage/btnGroup/zhuHun", true);
         var map = ServerData.GetHeroData().AttributeRateMap;
@@ -540,28 +543,12 @@ public class RolePageTests : IDisposable
         }
     }
 
-    static void Npc(string npcName, string page)
-    {
-        ToTown();
-        var roles = Children(Player.Find("map/rolePool").transform).Where(t => t.name == "role(Clone)").ToList();
-        var k = roles.FindIndex(t => t.gameObject.activeSelf && t.Find("roleName").GetComponent<Text>().text == npcName);
-        Click($"map/rolePool/role(Clone)[{k}]");
-        Require(() => Visible(page), 5, page);
-    }
-
     /// <summary>Back to the town (新手村) on the map page, where no monster drops gold or exp into the checks.</summary>
     static void ToTown()
     {
         CloseOverlays();
         Toggle("stateUI/bottomUI/battleBtn", true);
-        if (BattleInstance.GetInstance().curMapCnf.Kind != 6)
-        {
-            Toggle("bottomBar/btnList/mapBtn", true);
-            Click("PublicArea/btnList/Viewport/Content/tab(Clone)[0]");
-            Click("PublicArea/Viewport/Content/area");
-            Confirm("是否进入该区域");
-            Require(() => BattleInstance.GetInstance().curMapCnf.Kind == 6, 5, "in the town");
-        }
+        Steps.ToTown();
     }
 
     static void CloseOverlays()
@@ -582,31 +569,6 @@ public class RolePageTests : IDisposable
     }
 
     // ---- what the screen and the state show ----
-
-    /// <summary>The item names shown by the active item cells under the node.</summary>
-    static List<string> Names(string path)
-    {
-        return Slots(Player.Find(path).transform).Select(t => t.Find("name").GetComponent<Text>().text).ToList();
-    }
-
-    static IEnumerable<Transform> Slots(Transform t)
-    {
-        if (!t.gameObject.activeSelf)
-        {
-            yield break;
-        }
-        if (t.name == "itemSlot(Clone)" && t.Find("name").GetComponent<Text>().text != "")
-        {
-            yield return t;
-        }
-        foreach (var c in Children(t).ToList())
-        {
-            foreach (var slot in Slots(c))
-            {
-                yield return slot;
-            }
-        }
-    }
 
     static string Cell(string list, string name)
     {
@@ -639,43 +601,10 @@ public class RolePageTests : IDisposable
 
     static long TotalExp(int level) => Enumerable.Range(1, level - 1).Sum(lv => (long)extendOfConfig.GetConfigById<PlanTable.Upgrade>(lv).exp);
 
-    static string PathTo(Transform t)
-    {
-        var parts = new List<string>();
-        for (; t != null; t = t.parent)
-        {
-            int k = t.parent == null ? 0 : Children(t.parent).TakeWhile(c => c != t).Count(c => c.name == t.name);
-            parts.Insert(0, t.name + "[" + k + "]");
-        }
-        return string.Join("/", parts);
-    }
-
-    // ---- what the server gives first ----
-
-    void Give(params string[] items) => Give(world => world.ParseItems(items));
-
-    void GiveEquip(int itemId, int star) => Give(world => new List<LogicSer.Item> { world.NewItem(itemId, 1, star) });
-
-    /// <summary>The server gives items, as a drop or a mail would, and tells the client (ItemChangeNotify).</summary>
-    void Give(Func<GameServer.World, List<LogicSer.Item>> items)
-    {
-        var world = s.Servers.World;
-        lock (world.Lock)
-        {
-            world.Notify(s.RoleOnServer(), world.Give(s.RoleOnServer(), items(world)));
-        }
-        Player.RunFor(0.3);
-    }
-
     /// <summary>The server gives the exp to reach the level; the unlock notices are closed.</summary>
     void LevelTo(int level)
     {
-        var need = TotalExp(level) - TotalExp(ServerData.RoleLevel()) - ServerData.GetRoleData().CurExp;
-        if (need > 0)
-        {
-            Give("2#" + need);
-            Require(() => ServerData.RoleLevel() >= level, 5, "level " + level);
-        }
+        s.LevelTo(level);
         CloseOverlays();
     }
 }

@@ -184,13 +184,4 @@ public class StartJobs
         Assert.False(Player.HasQuit);
         Toggle("stateUI/bottomUI/battleBtn", true);
     }
-
-    static void CloseDialogs()
-    {
-        while (DialogText() != null)
-        {
-            Click(Visible("window/confirmBtn") ? "window/confirmBtn" : "window/noBtn");
-            Player.RunFor(0.1);
-        }
-    }
 }

@@ -5,6 +5,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 using static GameSession;
+using static Steps;
 
 /// <summary>
 /// J59–J65: the town NPC pages, reached as a player does: in a town (新手村) click the NPC (J18),
@@ -162,7 +163,7 @@ public class TownPagesTests
             // Only revealed stats can be refined: the identifier (鉴定师) reveals the 4-star pieces.
             if (!ServerData.GetRoleData().Package.Items.Any(i => i.IsEquip() && i.Star == 4))
             {
-                GiveEquip(156, 4);
+                s.GiveEquip(156, 4);
             }
             Npc("鉴定师", "equipLook(Clone)");
             Player.Click("equipLook(Clone)/btn2");
@@ -201,7 +202,7 @@ public class TownPagesTests
         }
         if (RedRunesInBag() < 2)
         {
-            Give("310#2");
+            s.Give("310#2");
             Require(() => RedRunesInBag() >= 2, 5, "runes given");
         }
         var runes = RedRunesInBag();
@@ -264,7 +265,7 @@ public class TownPagesTests
         var breachCnf = extendOfConfig.GetConfigById<PlanTable.Frames>(breach);
         need += breachCnf.Exp;
         var essence = ServerData.GetItemByItemId(492).Sum(i => i.Count);
-        Give($"492#{System.Math.Max(0, need - essence)}", breachCnf.WingNeed);
+        s.Give($"492#{System.Math.Max(0, need - essence)}", breachCnf.WingNeed);
         Require(() => ServerData.GetItemByItemId(492).Sum(i => i.Count) == need, 5, "essence given");
 
         for (int i = 0; i < need && TextAt("FrameContent/Attribute/Btn/Text") == "投入"; i++)
@@ -291,29 +292,6 @@ public class TownPagesTests
 
     // ---- the way to the pages ----
 
-    /// <summary>J18: clicks the town NPC of that name, first entering 新手村 through the map page
-    /// (J17) when the role is elsewhere; waits for the page.</summary>
-    static void Npc(string npcName, string page)
-    {
-        CloseSecondPage();
-        if (BattleInstance.GetInstance().curMapCnf.Kind != 6)
-        {
-            Player.Toggle("bottomBar/btnList/mapBtn", true);
-            Player.Click("PublicArea/btnList/Viewport/Content/tab(Clone)[0]");
-            Assert.Equal("新手村", TextAt("PublicArea/Viewport/Content/area/TitleBg/Text"));
-            Player.Click("PublicArea/Viewport/Content/area");
-            Require(() => OpenDialogs().Any(d => Msg(d) == "是否进入该区域"), 5, "confirm");
-            Player.Click("window/yesBtn");
-            Require(() => BattleInstance.GetInstance().curMapCnf.Kind == 6, 5, "in the town");
-        }
-        var roles = Children(Player.Find("map/rolePool").transform).Where(t => t.name == "role(Clone)").ToList();
-        var k = roles.FindIndex(t => t.gameObject.activeSelf && t.Find("roleName").GetComponent<Text>().text == npcName);
-        Player.Click($"map/rolePool/role(Clone)[{k}]");
-        Require(() => Visible(page), 5, page);
-        // Frames pass before the next click, as at the console (a page's Destroy()s land at the end of a frame).
-        Player.Wait(0.1);
-    }
-
     /// <summary>Clicks and waits for the refusal's float message (an older one of the same text gone first).</summary>
     static void ClickRefused(string path, string msg)
     {
@@ -322,43 +300,9 @@ public class TownPagesTests
         Assert.True(Flew(msg), msg);
     }
 
-    static void CloseSecondPage()
-    {
-        if (Visible("root(Clone)/SecondPage"))
-        {
-            Player.Click("root(Clone)/SecondPage/bgMask");
-            Require(() => !Visible("root(Clone)/SecondPage"), 5, "second page closed");
-        }
-    }
-
     // ---- what the pages show ----
 
-    static string Msg(Transform dialog) => dialog.Find("window/msgWin/port/Content/msg").GetComponent<Text>().text;
-
     static string ItemName(Item item) => extendOfConfig.GetConfigById<PlanTable.Item>(item.ItemId).Name;
-
-    /// <summary>The item names shown by the active item cells under the node.</summary>
-    static List<string> Names(string path)
-    {
-        var names = new List<string>();
-        void Walk(Transform t)
-        {
-            if (!t.gameObject.activeSelf)
-            {
-                return;
-            }
-            if (t.name == "itemSlot(Clone)" && t.Find("name").GetComponent<Text>().text != "")
-            {
-                names.Add(t.Find("name").GetComponent<Text>().text);
-            }
-            foreach (var c in Children(t))
-            {
-                Walk(c);
-            }
-        }
-        Walk(Player.Find(path).transform);
-        return names;
-    }
 
     static string StorageCell(int index) =>
         $"storagePage(Clone)/storage/Viewport/Content/row(Clone)[{index / 8}]/itemSlot(Clone)[{index % 8}]";
@@ -389,23 +333,8 @@ public class TownPagesTests
     {
         if (!ServerData.GetRoleData().Package.Items.Any(i => i.IsEquip()))
         {
-            GiveEquip(158, 0);
+            s.GiveEquip(158, 0);
             Require(() => ServerData.GetRoleData().Package.Items.Any(i => i.IsEquip()), 5, "equipment given");
-        }
-    }
-
-    void Give(params string[] items) => Give(world => world.ParseItems(items));
-
-    void GiveEquip(int itemId, int star) => Give(world => new List<Item> { world.NewItem(itemId, 1, star) });
-
-    /// <summary>The server gives items, as a mail or a drop would, and tells the client (ItemChangeNotify).</summary>
-    void Give(System.Func<GameServer.World, List<Item>> items)
-    {
-        var world = s.Servers.World;
-        lock (world.Lock)
-        {
-            var role = s.RoleOnServer();
-            world.Notify(role, world.Give(role, items(world)));
         }
     }
 }

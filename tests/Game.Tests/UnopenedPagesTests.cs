@@ -20,7 +20,7 @@ public class UnopenedPagesTests
     {
         s = session;
         s.InGame();
-        DismissDialogs();
+        CloseDialogs();
         Player.Toggle("stateUI/bottomUI/battleBtn", true);
     }
 
@@ -168,23 +168,8 @@ public class UnopenedPagesTests
         {
             return;
         }
-        var w = s.Servers.World;
-        lock (w.Lock)
-        {
-            var info = s.RoleOnServer().Info;
-            long need = -info.CurExp;
-            for (int l = info.Level; l < 10; l++)
-            {
-                need += l.GetConfigById<PlanTable.Upgrade>().exp;
-            }
-            if (need > 0)
-            {
-                w.Notify(s.RoleOnServer(), w.Give(s.RoleOnServer(), new List<LogicSer.Item> { w.NewItem(ServerData.gameExpId, need, 1) }));
-            }
-        }
-        Require(() => ServerData.RoleLevel() >= 10, 5, "level 10");
-        Player.RunFor(0.3);
-        DismissDialogs();
+        s.LevelTo(10);
+        CloseDialogs();
         Open("forcePage(Clone)");
         Click(ForceSlot("银杏村"));
         Require(() => Visible("forcePage(Clone)/enterPage"), 5, "force info");
@@ -219,14 +204,5 @@ public class UnopenedPagesTests
     {
         var same = Children(row.parent).Where(t => t.name == row.name).ToList();
         return container + "/" + row.name + (same.Count > 1 ? "[" + same.IndexOf(row) + "]" : "");
-    }
-
-    static void DismissDialogs()
-    {
-        while (DialogText() != null)
-        {
-            Player.Click(Visible("window/confirmBtn") ? "window/confirmBtn" : "window/noBtn");
-            Player.RunFor(0.1);
-        }
     }
 }
