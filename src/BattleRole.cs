@@ -134,7 +134,7 @@ public class BattleRole : MonoBehaviour
                         LogicSer.MsgId.SelectTarget, req => { req.TargetUid = role.Uid; }, res =>
                         {
                             manager.SetSelcetTarget(this);
-                        }, needWait: true);    
+                        });    
                     return;
                 }
 
@@ -144,7 +144,7 @@ public class BattleRole : MonoBehaviour
                         LogicSer.MsgId.SelectTarget, req => { req.TargetUid = role.Uid; }, res =>
                         {
                             manager.SetSelcetTarget(this);
-                        }, needWait: true);    
+                        });    
                 }, null);
             });
         }

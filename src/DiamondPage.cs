@@ -177,7 +177,9 @@ public class DiamondPage : MonoBehaviour
             {
                 var runesCfg  = idMap[item.ItemId];
                 totalLevel += runesCfg.Needlevel;
-                totalAttribute.ReadItemCnf(extendOfConfig.GetConfigById<PlanTable.Item>(item.ItemId));
+                var stoneAttribute = new Attribute();
+                stoneAttribute.ReadItemCnf(extendOfConfig.GetConfigById<PlanTable.Item>(item.ItemId));
+                totalAttribute.Add(stoneAttribute);
                 val.Value.ReloadViewListWithOldChild(0, ResourcesLoader.getItemSlotPrefab(), child =>
                 {
                     child.GetComponent<ItemSlot>().Show(item).SetNameText(false).SetSlotBgShow(false);

@@ -115,7 +115,6 @@ public class EquipUnlock:MonoBehaviour
     private void OnEnable()
     {
         var index = 0;
-        UtilsExtend.CloseAllChild(itemContent);
         
         ServerData.AllPackageItem (item =>
         {

@@ -92,6 +92,8 @@ public class GameMapPage : MonoBehaviour
         {
             if (cnf.Type != tp)
                 continue;
+            if(cnf.NeedLv > ServerData.RoleLevel())
+                continue;
             index = publicAreaContent.ReloadViewListWithOldChild(index, child =>
             {
                 child.Find<Image>("bgImg").sprite = ResourcesLoader.LoadAtlasSprite("common_p/instanceBgIcon", cnf.Image);

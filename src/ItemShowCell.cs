@@ -199,7 +199,6 @@ public class ItemShowCell : MonoBehaviour
             itemNeed.text = $@"等级:{info.NeedLevel}";
             Attribute itemInfoAttr = new Attribute();
             Extend.ReadItemCnf(itemInfoAttr, info);
-            UtilsExtend.CloseAllChild(baseAttributeContent, false);
             itemInfoAttr.PutAttributeInContentView(baseAttributeContent, baseAttributeContent.GetChild(0), equip.AttributeSuper);//基础属性绑定到基础属性的面板上。
             // If an item of star 4 or higher has no AttributeSuper, every base row gets a grey
             // "???" suffix.
@@ -215,7 +214,6 @@ public class ItemShowCell : MonoBehaviour
             // that panel is closed and the height is reduced.
             if (equip.SuckAttribute != null)
             {
-                UtilsExtend.CloseAllChild(superAttributeContent, false);
                 equip.SuckAttribute.PutAttributeInContentView(superAttributeContent, superAttributeContent.GetChild(0));
             }
             else

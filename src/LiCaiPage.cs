@@ -81,6 +81,7 @@ public class LiCaiPage : MonoBehaviour
                             },
                             res =>
                             {
+                                data.LiCaiRewardTake.Add(cnf.Id);
                                 takeBtn.gameObject.SetActive(false);
                             });
                     });

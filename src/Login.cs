@@ -191,6 +191,11 @@ public class Login : MonoBehaviour
             });
             
         }
+        // 复制出的行会带着上一行的开启状态，填完后再打开上次登录的服务器
+        if (lastNode != null)
+        {
+            lastNode.GetComponent<Toggle>().isOn = true;
+        }
         lastNode?.SetAsFirstSibling();
     }
 

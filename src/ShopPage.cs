@@ -83,7 +83,7 @@ public class ShopItem : MonoBehaviour
         int foreverBuy = UtilsExtend.GetValue<int, int>(ServerData.shopDataForever, data.Id);
         if (data.Maxforever > 0)
         {
-            maxCount = data.Maxforever - foreverBuy;
+            maxCount = System.Math.Min(maxCount, data.Maxforever - foreverBuy);
             limitForever.text = $"永久限购:{foreverBuy}/{data.Maxforever}";
         }
         else

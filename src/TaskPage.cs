@@ -17,7 +17,6 @@ public class TaskPage : MonoBehaviour
         LogicService.GetInstance().net.RegistFunc(MsgId.DailyTaskList, (ResDailyTaskList res) =>
         {
             int index = 0;
-            content.CloseAllChild();
             var cur = UtilsExtend.CurTimeOfSeconds();
             timeText.gameObject.SetActive(false);
             
@@ -104,7 +103,6 @@ public class TaskPage : MonoBehaviour
                 pageType = 0;
                 timeText.gameObject.SetActive(false);
                 index = 0;
-                content.CloseAllChild();
                 foreach (var v in dailyTpMap.Values)
                 {
                     foreach (var data in v)
@@ -131,7 +129,6 @@ public class TaskPage : MonoBehaviour
                 timeText.gameObject.SetActive(true);
                 timeText.text = "结束剩余时长:" + (res.WeekLeft - (UtilsExtend.CurTimeOfSeconds() - cur)).GetDay();
                 index = 0;
-                content.CloseAllChild();
                 foreach (var v in weeklyTpMap.Values)
                 {
                     foreach (var data in v)

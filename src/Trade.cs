@@ -126,7 +126,6 @@ public class Trade : MonoBehaviour
     private IEnumerator LoadAllSellingList()
     {
         var close = false;
-        itemContent.CloseAllChild();
         var index = 0;
         for (int i = 0, cnt = shopList.List.Count; i < cnt; i++)
         {
@@ -194,7 +193,6 @@ public class Trade : MonoBehaviour
         net.SendAndListen<ReqShowSelfSellItem, ResShowSelfSellItem>(MsgId.ShowSelfSellItem, (res) =>
         {
             var close = false;
-            itemContent.CloseAllChild();
             var index = 0;
             foreach (var bean in res.List)
             {
@@ -246,7 +244,6 @@ public class Trade : MonoBehaviour
         net.SendAndListen<ReqShopShowSelfHistory, ResShopShowSelfHistory>(MsgId.ShopShowSelfHistory, (res) =>
         {
             var close = false;
-            itemContent.CloseAllChild();
             var index = 0;
             foreach (var bean in res.List)
             {
@@ -284,7 +281,6 @@ public class Trade : MonoBehaviour
     private void LoadMyPackage()
     {
         var close = false;
-        itemContent.CloseAllChild();
         var index = 0;
         ServerData.AllPackageItem((item) =>
         {

@@ -485,6 +485,10 @@ public class UIManager : MonoBehaviour
                 }
             });
         }
+        else
+        {
+            node.SetLockOff();
+        }
         return () =>
         {
             if(ServerData.RoleLevel() < unlockCnf.OpenCross)

@@ -39,9 +39,13 @@ public static class UtilsExtend
         return ReloadViewListWithOldChild(parent, index, null, fill);
     }
 
-    /* 复用 parent 下第 index 个子节点，没有就在 parent 下复制 prefab（为空时用第一个子节点） */
+    /* 复用 parent 下第 index 个子节点，没有就在 parent 下复制 prefab（为空时用第一个子节点）；index 为 0 时先隐藏所有子节点 */
     public static int ReloadViewListWithOldChild(this Transform parent, int index, Transform prefab, Action<Transform> fill)
     {
+        if (index == 0)
+        {
+            parent.CloseAllChild();
+        }
         Transform child;
         if (index < parent.childCount)
         {
@@ -253,11 +257,9 @@ public static class UtilsExtend
     }
 
     /* 复制到剪贴板 */
-    public static string clipboard;
-
     public static void CopyToClibord(string s)
     {
-        clipboard = s;
+        GUIUtility.systemCopyBuffer = s;
     }
 
     /* 从 from 指向 to 的 Z 轴旋转 */

@@ -80,7 +80,7 @@ public class RecyclePage: MonoBehaviour {
                 packData.LastRecycleChangeTimeSec = UtilsExtend.CurTimeOfSeconds();
                 // 刷新回收比例后重新展示
                 RecycleRate();
-            }, needWait: true);
+            });
         }, true);
 
         Extend.Btn(extraPage.Find("adBtn"), () =>   // 观看视频刷新

@@ -1,5 +1,5 @@
 // Stand-in for UnityEngine's runtime services: Time (real time between frames), Application
-// (paths under the player's data folder, Quit stops the player), Screen, Debug (to standard
+// (paths under the player's data folder, Quit stops the player), the clipboard, Screen, Debug (to standard
 // error), Input (touches are the player's clicks; there is no keyboard), quality and audio
 // settings, and the inspector attributes.
 using System;
@@ -60,6 +60,12 @@ namespace UnityEngine
         }
 
         public static void Quit() => Player.Stop();
+    }
+
+    // The system clipboard, kept in memory.
+    public static class GUIUtility
+    {
+        public static string systemCopyBuffer { get; set; } = "";
     }
 
     public static class Screen
