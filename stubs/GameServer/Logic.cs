@@ -603,13 +603,16 @@ namespace GameServer
         Attribute RandomSuper(int star)
         {
             var a = new Attribute();
-            var ids = new List<int> { 1, 2, 3, 4, 5, 6, 7, 8, 9, 10, 11, 12 };
+            // Hp, mp, and the low end of each range stat (atk, magic, dao, def, mdef).
+            var ids = new List<int> { 1, 2, 3, 5, 7, 9, 11 };
             for (int i = 0; i < 3; i++)
             {
                 int id = ids[world.Rng.Next(ids.Count)];
                 ids.Remove(id);
                 int val = (star + 1) * world.Rng.Next(1, 4) * (id <= 2 ? 10 : 1);
                 a.Add(id, val);
+                // A range is rolled whole: its high end (id + 1) is never below the low end.
+                if (id >= 3) a.Add(id + 1, val + world.Rng.Next(star + 2));
             }
             return a;
         }

@@ -13,9 +13,6 @@ namespace GameServer
 {
     public partial class Logic
     {
-        /// <summary>Force id → job → role uid.</summary>
-        readonly Dictionary<int, Dictionary<int, long>> forceJobs = new Dictionary<int, Dictionary<int, long>>();
-
         void RegisterPlay()
         {
             Net.On<ReqShopData>(MsgId.ShopData, (c, r) => Do(c, MsgId.ShopData, role => c.Send(MsgId.ShopData, new ResShopData { Daily = role.ShopDaily, Forever = role.ShopForever })));
@@ -410,9 +407,12 @@ namespace GameServer
             Do(conn, MsgId.GameRecycleReset, role =>
             {
                 var pack = role.Info.Package;
+                var old = pack.RecycleRate;
                 pack.RecycleRate = 50 + world.Rng.Next(0, 16) * 10;
                 pack.LastRecycleChangeTimeSec = World.Now();
                 conn.Send(MsgId.GameRecycleReset, new ResGameRecycleReset { RateNow = pack.RecycleRate });
+                // A changed rate is pushed as the console's `recycle` does: the page redraws its tiers.
+                if (pack.RecycleRate != old) conn.Send(MsgId.RecycleRateChangeNotify, new RecycleRateChangeNotify { Rate = pack.RecycleRate });
             });
         }
 
@@ -759,7 +759,7 @@ namespace GameServer
         List<ForceJobBean> ForceJobs(int forceId)
         {
             var list = new List<ForceJobBean>();
-            if (!forceJobs.TryGetValue(forceId, out var jobs)) return list;
+            if (!world.ForceJobs.TryGetValue(forceId, out var jobs)) return list;
             foreach (var pair in jobs.OrderBy(p => p.Key))
             {
                 var holder = world.FindRole(pair.Value);
@@ -812,10 +812,10 @@ namespace GameServer
                     conn.Error(MsgId.ForceTakeOnJob, "请先加入势力");
                     return;
                 }
-                if (!forceJobs.TryGetValue(role.Info.ForceId, out var jobs))
+                if (!world.ForceJobs.TryGetValue(role.Info.ForceId, out var jobs))
                 {
                     jobs = new Dictionary<int, long>();
-                    forceJobs[role.Info.ForceId] = jobs;
+                    world.ForceJobs[role.Info.ForceId] = jobs;
                 }
                 if (jobs.TryGetValue(req.Job, out var holderUid) && holderUid == role.Info.UUID)
                 {

@@ -11,7 +11,7 @@ namespace GameServer
     {
         public class ServerEntry { public string Uid; public string Name; public int Index; public int State; }
         public class MailEntry { public string Title; public string Msg; public List<string> Items = new List<string>(); }
-        public class AccountEntry { public string Account; public string Pwd; public string RoleName; public int Level; public List<string> ExtraItems = new List<string>(); }
+        public class AccountEntry { public string Account; public string Pwd; public string RoleName; public int Level; public int OfflineHours; public List<string> ExtraItems = new List<string>(); }
         public class Condition { public int Tp; public int Need; public string Val = ""; }
         public class MainTask { public int CnfId; public List<Condition> Conditions = new List<Condition>(); public List<string> Reward = new List<string>(); }
         public class MarketEntry { public string Seller; public int ItemId; public int Star; public int Count; public int Price; }
@@ -35,7 +35,6 @@ namespace GameServer
         public List<ChatEntry> ChatHistory = new List<ChatEntry>();
         public HongBaoEntry HongBao;
         public CaptchaEntry Captcha;
-        public List<string> ChargeItems = new List<string>();
         public List<string> OfflineRewardPerHour = new List<string>();
         public string GuildName;
         public string LineNotice;

@@ -1,7 +1,7 @@
 // Stands in for the game's login, logic and chat servers and the asset bundle host, started
 // together (in-process for tests through Servers.Start), and for the servers' operator console:
 // the notices only a server starts (red envelopes, broadcast line, captcha, new mail, zero-time
-// reset, PK points, recycle rate, being killed / killing, guild notices, charge, market sales to
+// reset, PK points, recycle rate, being killed / killing, guild notices, market sales to
 // other players, the role slain on its map, another player walking in) and dropping a client's game
 // connection. Each push goes to every role that is in the game.
 using System;
@@ -206,17 +206,6 @@ namespace GameServer
             });
         }
 
-        /// <summary>A recharge arrives: the seed's ChargeItems.</summary>
-        public int Charge()
-        {
-            return Each(r =>
-            {
-                var items = World.ParseItems(World.Seed.ChargeItems);
-                World.Give(r, items);
-                r.Conn.Send(MsgId.ChargeNotify, new ChargeNotify { Item = items, Count = 1, BuyType = GameBuyType.GoldDiamond, CnfId = 1 });
-            });
-        }
-
         /// <summary>The role is slain on its map (J16).</summary>
         public int Die()
         {
@@ -235,7 +224,7 @@ namespace GameServer
             return Each(r => r.Conn.Close());
         }
 
-        public const string Help = "commands: hongbao small|large, notice [text], captcha, mail [title], zerotime, pk <point>, recycle <rate>, killed, kill, guild join|leave, guildreq, charge, sold, die, rival [name], drop, quit";
+        public const string Help = "commands: hongbao small|large, notice [text], captcha, mail [title], zerotime, pk <point>, recycle <rate>, killed, kill, guild join|leave, guildreq, sold, die, rival [name], drop, quit";
 
         /// <summary>One console line; returns what to print.</summary>
         public string Command(string line)
@@ -257,7 +246,6 @@ namespace GameServer
                 case "kill": n = KilledPerson(); break;
                 case "guild": n = GuildEnter(arg != "leave"); break;
                 case "guildreq": n = GuildRequest(); break;
-                case "charge": n = Charge(); break;
                 case "sold": n = Sold(); break;
                 case "die": n = Die(); break;
                 case "rival": n = Rival(arg); break;

@@ -94,6 +94,8 @@ namespace GameServer
         public readonly List<ShopSellBean> Market = new List<ShopSellBean>();
         public readonly Dictionary<long, Role> MarketSeller = new Dictionary<long, Role>();
         public readonly Dictionary<long, HongBao> HongBaos = new Dictionary<long, HongBao>();
+        /// <summary>Force id → job → role uid.</summary>
+        public readonly Dictionary<int, Dictionary<int, long>> ForceJobs = new Dictionary<int, Dictionary<int, long>>();
         long nextItemUid = 100000;
         long nextRoleUid = 10001;
         long nextMonUid = 5000000;
@@ -111,6 +113,8 @@ namespace GameServer
                 role.Info.Level = Math.Max(1, a.Level);
                 Give(role, ParseItems(a.ExtraItems));
                 role.Info.RoleAttribute = RoleAttr(role);
+                // Logged out that many hours before the servers start: its first login earns the offline reward.
+                role.LastLogout = a.OfflineHours > 0 ? Now() - a.OfflineHours * 3600L : 0;
             }
             foreach (var m in seed.Market)
             {

@@ -4,6 +4,7 @@
 //   click path           pointer down/up/click on the node (Button.onClick, Toggle, EventTrigger)
 //   type path text       sets an InputField's text and ends the edit
 //   toggle path on|off   sets a Toggle
+//   slide path value     sets a Slider's value, as a drag does (onValueChanged)
 //   open path            activates a node (as a button wired in the editor would)
 //   wait seconds         runs frames for that long
 //   quit
@@ -399,6 +400,20 @@ namespace UnityEngine
             }
         }
 
+        public static void Slide(string path, float value)
+        {
+            var go = Require(path);
+            var slider = go.FindComponent<Slider>() ?? throw new InvalidOperationException("no Slider at '" + FullPath(go) + "'");
+            try
+            {
+                slider.value = value;
+            }
+            catch (Exception e)
+            {
+                Debug.LogException(e);
+            }
+        }
+
         public static void Open(string path)
         {
             var go = FindToOpen(path) ?? throw new InvalidOperationException("no object matches '" + path + "'");
@@ -451,6 +466,19 @@ namespace UnityEngine
                         output = path + " " + state;
                         break;
                     }
+                    case "slide":
+                    {
+                        var cut = rest.LastIndexOf(' ');
+                        if (cut < 0)
+                        {
+                            return "usage: slide path value";
+                        }
+                        var path = Unquote(rest.Substring(0, cut).Trim());
+                        var value = rest.Substring(cut + 1);
+                        Slide(path, float.Parse(value, CultureInfo.InvariantCulture));
+                        output = path + " " + value;
+                        break;
+                    }
                     case "open":
                         Open(Unquote(rest));
                         output = "opened " + Unquote(rest);
@@ -463,7 +491,7 @@ namespace UnityEngine
                         Application.Quit();
                         return "bye";
                     default:
-                        return "unknown command: " + cmd + " (tree, click, type, toggle, open, wait, quit)";
+                        return "unknown command: " + cmd + " (tree, click, type, toggle, slide, open, wait, quit)";
                 }
             }
             catch (Exception e) when (e is InvalidOperationException || e is FormatException)

@@ -162,13 +162,13 @@ public class BattleScreenTests
     }
 
     [Fact]
-    public void J17_MapPage_RefusesARegionBeyondTheRole_ThenChangesMaps()
+    public void J17_MapPage_ListsNoRegionBeyondTheRole_ThenChangesMaps()
     {
         OpenMapTab("单人区域");
-        Assert.True(ServerData.RoleLevel() < 48 && ServerData.GetRoleData().RoleAttribute.BattleCnt() < 5500);
-        Click(PathTo(Row("PublicArea/Viewport/Content", "TitleBg/Text", "魔龙")));
-        Assert.True(Flew("您现在的实力还无法涉足该区域"));
-        Assert.False(Visible("GameMapPage/page/SmallMap"));
+        // 魔龙 needs level 48.
+        Assert.True(ServerData.RoleLevel() < 48);
+        Assert.NotNull(Row("PublicArea/Viewport/Content", "TitleBg/Text", "新手图"));
+        Assert.Null(Row("PublicArea/Viewport/Content", "TitleBg/Text", "魔龙"));
 
         EnterMap("新手图", "新手村北");
         Assert.Equal(2, BattleInstance.GetInstance().CurMap().Id);
@@ -207,6 +207,8 @@ public class BattleScreenTests
         Assert.NotEqual(Vector3.zero, Player.Find("uiGroup/BattlePage(Clone)").transform.localPosition);
         Click("bottomUI/funcBtn");
         Assert.True(Visible("uiGroup/GamePlay(Clone)"));
+        // An open system's entry carries no lock mark, though it was cloned from a locked one.
+        Assert.False(Visible(PathTo(Row("GamePlay(Clone)/pageBg/btnGroup/Viewport/Content", "Name/Text", "签到奖励")) + "/locked Mark of parent"));
         Assert.False(Visible("uiGroup/RolePage(Clone)"));
         Click("bottomUI/optionBtn");
         Assert.True(Visible("uiGroup/GameSetting(Clone)"));
@@ -305,7 +307,12 @@ public class BattleScreenTests
         Assert.True(Flew("你被会长请离行会，另谋高就吧"));
 
         long diamonds = ServerData.diamondCnt;
-        s.Servers.Charge();
+        // A paid recharge: no stand-in sells anything, so the test plays the payment's server side.
+        lock (s.Servers.World.Lock)
+        {
+            var items = s.Servers.World.Give(s.RoleOnServer(), s.Servers.World.ParseItems(new[] { "1#6480" }));
+            s.RoleOnServer().Conn.Send(LogicSer.MsgId.ChargeNotify, new LogicSer.ChargeNotify { Item = items, Count = 1 });
+        }
         Require(() => DialogText() == "购买成功", 5, "charge window");
         Assert.Equal(diamonds + 6480, ServerData.diamondCnt);
         CloseDialogs();

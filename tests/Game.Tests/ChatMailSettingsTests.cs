@@ -51,6 +51,9 @@ public class ChatMailSettingsTests
 
             second.SendDataToServer(Chat.MsgId.Chat, (Chat.ReqChat req) => { req.Kind = (int)Chat.ChatType.World; req.Msg = "新人你好"; });
             Require(() => ChatLines().Any(l => l.EndsWith(other.Info.Name + " Lv." + other.Info.Level + ": 新人你好")), 5, "the other player's line");
+            // A click on the line copies its sender's name.
+            Click(PathTo(Children(Player.Find("chat/chatList/Viewport/Content").transform).Last(t => t.gameObject.activeSelf && t.GetComponent<Text>().text.EndsWith(": 新人你好"))));
+            Assert.Equal(other.Info.Name, GUIUtility.systemCopyBuffer);
 
             // The guild channel first: any send within 31 s of a world line is refused.
             Toggle("chat/chatKind/guildBtn", true);
@@ -181,7 +184,7 @@ public class ChatMailSettingsTests
                 Click(page + n);
             }
             // A drag of the volume slider.
-            Player.Find(page + "closeSound/sound").GetComponent<Slider>().value = 0.25f;
+            Player.Slide(page + "closeSound/sound", 0.25f);
             Assert.Equal(!before[0], OptionPage.dropEffect);
             Assert.Equal(!before[4], OptionPage.deadReborn);
             Assert.Equal(0.25f, AudioListener.volume);

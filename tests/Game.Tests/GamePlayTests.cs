@@ -51,6 +51,10 @@ public class GamePlayTests
         Assert.Contains(1, OnServer(r => r.Info.LiCaiRewardTake.ToList()));
         Assert.Contains("不达标", TextAt("licai/Viewport/Content/day(Clone)[0]/take/Text"));
         Close();
+        // Opened again, the claimed reward is marked taken and offers no take.
+        Open("成长计划");
+        Assert.Contains("已领取", TextAt("licai/Viewport/Content/day/take/Text"));
+        Close();
     }
 
     [Fact]
@@ -192,6 +196,9 @@ public class GamePlayTests
         Open("装备图鉴");
         Click("EquipCollection/btnGroup/tab(Clone)[2]");
         var row = Row("EquipCollection/list/Viewport/Content", "Name", "新手套装");
+        // The second row held the 战士 tab's nine pieces: 魂玉收藏 shows its six alone.
+        var jade = Row("EquipCollection/list/Viewport/Content", "Name", "魂玉收藏");
+        Assert.Equal(6, Children(Player.Find(jade + "/equipList").transform).Count(t => t.gameObject.activeSelf));
         Assert.Equal("收集等级Lv.1", TextAt(row + "/Attribute"));
         var cell = row + "/equipList/itemSlot(Clone)[1]";
         Assert.True(Visible(cell + "/red dot of this parent"));
@@ -254,7 +261,7 @@ public class GamePlayTests
         var wl = ServerData.commonData.WLData;
         var stage = wl.WLStage;
         Assert.Equal($"关卡{stage + 1}", TextAt("wolongBattle/StartBattle/DmgText"));
-        Fight("wolongBattle", () => wl.WLStage > stage, () => true);
+        Fight("wolongBattle", () => wl.WLStage > stage, () => OnServer(r => r.Common.WLData.WLStage) > stage);
         Assert.Equal(stage + 1, OnServer(r => r.Common.WLData.WLStage));
         Assert.Equal($"关卡{stage + 2}", TextAt("wolongBattle/StartBattle/DmgText"));
         Close();
@@ -292,7 +299,7 @@ public class GamePlayTests
         while (wl.WLStage < 5)
         {
             var stage = wl.WLStage;
-            Fight("wolongBattle", () => wl.WLStage > stage, () => true);
+            Fight("wolongBattle", () => wl.WLStage > stage, () => OnServer(r => r.Common.WLData.WLStage) > stage);
         }
         Click("wolongBattle/InfoPage/perfiveReward/btn");
         Require(() => DialogText() == "恭喜获得", 5, "reward window");
@@ -544,16 +551,5 @@ public class GamePlayTests
     {
         var row = Children(Player.Find(list).transform).FirstOrDefault(t => t.gameObject.activeSelf && t.Find(textPath)?.GetComponent<Text>()?.text == text);
         return row == null ? null : PathTo(row);
-    }
-
-    static string PathTo(Transform t)
-    {
-        var parts = new List<string>();
-        for (; t != null; t = t.parent)
-        {
-            int k = t.parent == null ? 0 : Children(t.parent).TakeWhile(c => c != t).Count(c => c.name == t.name);
-            parts.Insert(0, t.name + "[" + k + "]");
-        }
-        return string.Join("/", parts);
     }
 }

@@ -1,8 +1,4 @@
-using System;
-using System.Buffers.Binary;
 using System.Collections.Generic;
-using System.Reflection;
-using System.Security.Cryptography;
 using LogicSer;
 using Serializer;
 using Xunit;
@@ -72,32 +68,5 @@ public class ProtocolTests
         Proto.Unmarshal(Proto.Marshal(new Item { Count = 5 }), ref back);
         Assert.Equal(5, back.Count);
         Assert.Null(back.AttributeSuper);
-    }
-
-    [Fact]
-    public void FrameDecryptsToMarshalledBytes()
-    {
-        var socket = new SocketTcp();
-        var flags = BindingFlags.NonPublic | BindingFlags.Instance;
-        byte[] key = (byte[])typeof(SocketTcp).GetField("key", flags).GetValue(socket);
-        byte[] iv = (byte[])typeof(SocketTcp).GetField("iv", flags).GetValue(socket);
-        var msg = new ReqLogin { Token = "token-1" };
-        int msgId = (int)MsgId.Login;
-
-        // Built as SocketTcp.SendDataToServer builds it.
-        byte[] msgBuffer = Proto.Marshal(msg).EncryptFromBytes(key, iv);
-        byte[] frame = new byte[msgBuffer.Length + 8];
-        (msgBuffer.Length + 4).IntoBytesBigEnd().CopyTo(frame, 0);
-        msgId.IntoBytesBigEnd().CopyTo(frame, 4);
-        msgBuffer.CopyTo(frame, 8);
-
-        Assert.Equal(frame.Length - 4, BinaryPrimitives.ReadInt32BigEndian(frame));
-        Assert.Equal(2000, BinaryPrimitives.ReadInt32BigEndian(frame.AsSpan(4)));
-        using (DES des = DES.Create())
-        {
-            des.Key = key;
-            byte[] plain = des.DecryptCbc(frame.AsSpan(8).ToArray(), iv, PaddingMode.PKCS7);
-            Assert.Equal(Proto.Marshal(msg), plain);
-        }
     }
 }

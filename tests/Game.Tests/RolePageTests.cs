@@ -369,6 +369,7 @@ public class RolePageTests : IDisposable
     public void J36_RecycleRate_Reset_ExtendByAds_ThenNoAdLeft()
     {
         LevelTo(5);
+        s.GiveEquip(158, 2);
         Open("recycleBtn");
         var pack = ServerData.GetRoleData().Package;
         var video = ServerData.GetRoleData().VideoTimes;
@@ -379,6 +380,9 @@ public class RolePageTests : IDisposable
         {
             Assert.Equal(s.RoleOnServer().Info.Package.RecycleRate, pack.RecycleRate);
         }
+        // The tiers predict their rewards at the new rate.
+        long gold = Tiered(2).Sum(i => (long)Price(i.ItemId)) * 5 * pack.RecycleRate / 100;
+        Require(() => TextAt(Tier("稀有装备") + "/RewardContent/reward/val") == gold.ToString(), 5, "tiers at the new rate");
         Assert.Equal($"当前回收比例: {pack.RecycleRate}%", TextAt("extraPage/ChangeInfo"));
         Assert.Matches("^剩余系统重置 (1小时0分|59分)", TextAt("extraPage/btn/Time"));
 

@@ -1,6 +1,7 @@
 using System.IO;
 using System.Linq;
 using UnityEngine;
+using UnityEngine.UI;
 using Xunit;
 using static GameSession;
 
@@ -61,6 +62,9 @@ public class StartJobs
 
         s.LogIn();
 
+        // The row shown on is the last-used server, the one start enters.
+        var on = Children(Player.Find("serverList/serverList/Viewport/Content").transform).Where(t => t.gameObject.activeSelf && t.GetComponent<Toggle>().isOn);
+        Assert.Equal(PlayerCache.RestoreInUnity<string>("lastSelectServerName"), Assert.Single(on).Find("Name").GetComponent<Text>().text);
         var name = TextAt("serverList/serverList/Viewport/Content/item/Name");
         Assert.False(string.IsNullOrEmpty(name));
         Toggle("serverList/serverList/Viewport/Content/item", true);

@@ -122,9 +122,9 @@ public class TownPagesTests
 
         Npc("杂货商", "shopSystem(Clone)");
         Assert.Equal("每日限购:3/3", TextAt(row + "/limitTextDay"));
-        Player.Click(row);
-        Require(() => Visible("itemShow(Clone)/layout/bg/btnGroup/btn"), 5, "item dialog");
-        ClickRefused("itemShow(Clone)/layout/bg/btnGroup/btn", "商品已无法购买");
+        // The day's limit is used up, though the forever one is not: no buy dialog.
+        ClickRefused(row, "商品已无法购买");
+        Assert.False(Visible("itemShow(Clone)"));
         Assert.Equal(3, ServerData.shopDataDaily[id]);
         CloseSecondPage();
     }
@@ -205,10 +205,18 @@ public class TownPagesTests
             s.Give("310#2");
             Require(() => RedRunesInBag() >= 2, 5, "runes given");
         }
+        if (ServerData.GetItemByItemId(319).Count == 0)
+        {
+            s.Give("319#1");
+        }
         var runes = RedRunesInBag();
 
         Player.Click("DiamondSlotContent/btnTakeOn");
         Require(() => red.Count > 0, 5, "socketed");
+        // The totals add up every stone: the 攻击 stone's range beside the 生命 stones' hp.
+        var totals = Children(Player.Find("diamondPage(Clone)/Attribute/Content").transform).Where(t => t.gameObject.activeSelf).Select(t => t.GetComponent<Text>().text).ToList();
+        Assert.Contains(totals, t => t.StartsWith("攻击:"));
+        Assert.Contains(totals, t => t.StartsWith("血量:"));
         Assert.True(Visible("DiamondSlotContent/slot1/itemSlot(Clone)"));
         Assert.Equal(runes - red.Count, RedRunesInBag());
 

@@ -116,7 +116,7 @@ public class UnopenedPagesTests
         Player.Find("forcePage(Clone)").SetActive(false);
     }
 
-    /// <summary>The reply is not used by the page: taking the same seat again is refused by the server.</summary>
+    /// <summary>The reply is not used by the page: the seat is taken on the server, and taking it again keeps the role in that one seat.</summary>
     [Fact]
     public void J76_Force_TakeAnOfficeSeat_NotTwice()
     {
@@ -127,9 +127,20 @@ public class UnopenedPagesTests
         Require(() => Visible("townFunctionPage/contentView/forceLook"), 5, "office seats");
         var seat = Enumerable.Range(1, 6).First(j => TextAt("forceLook/bg/slot" + j + "/Name") == "");
 
+        // The seats the role holds on the server.
+        List<int> Held()
+        {
+            lock (s.Servers.World.Lock)
+            {
+                var jobs = s.Servers.World.ForceJobs.GetValueOrDefault(ServerData.GetRoleData().ForceId);
+                return jobs == null ? new List<int>() : jobs.Where(j => j.Value == s.RoleOnServer().Info.UUID).Select(j => j.Key).ToList();
+            }
+        }
+
         Click("forceLook/bg/slot" + seat);
+        Require(() => Held().Count == 1, 5, "seat taken on the server");
         Click("forceLook/bg/slot" + seat);
-        Assert.True(Flew("无法挑战自己"));
+        Assert.Equal(new List<int> { seat }, Held());
 
         Click("townFunctionPage/back");
         Assert.False(Visible("townFunctionPage"));
