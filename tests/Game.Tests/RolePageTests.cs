@@ -348,7 +348,7 @@ public class RolePageTests : IDisposable
         var tier = Tier("稀有装备");
         var rare = Tiered(2);
         Assert.Equal($"稀有装备:  {rare.Count}", TextAt(tier + "/Title"));
-        long gold = rare.Sum(i => (long)Price(i.ItemId)) * 5 * rate / 100, had = ServerData.goldCnt;
+        long gold = RecycleGold(rare, rate), had = ServerData.goldCnt;
         Assert.Equal(gold.ToString(), TextAt(tier + "/RewardContent/reward/val"));
         Click(tier + "/btn");
         Require(() => Tiered(2).Count == 0, 5, "the tier recycled");
@@ -381,7 +381,7 @@ public class RolePageTests : IDisposable
             Assert.Equal(s.RoleOnServer().Info.Package.RecycleRate, pack.RecycleRate);
         }
         // The tiers predict their rewards at the new rate.
-        long gold = Tiered(2).Sum(i => (long)Price(i.ItemId)) * 5 * pack.RecycleRate / 100;
+        long gold = RecycleGold(Tiered(2), pack.RecycleRate);
         Require(() => TextAt(Tier("稀有装备") + "/RewardContent/reward/val") == gold.ToString(), 5, "tiers at the new rate");
         Assert.Equal($"当前回收比例: {pack.RecycleRate}%", TextAt("extraPage/ChangeInfo"));
         Assert.Matches("^剩余系统重置 (1小时0分|59分)", TextAt("extraPage/btn/Time"));
@@ -596,6 +596,9 @@ public class RolePageTests : IDisposable
     static long Count(int itemId) => ServerData.GetItemByItemId(itemId).Sum(i => i.Count);
 
     static int Price(int itemId) => extendOfConfig.GetConfigById<PlanTable.Item>(itemId).Price1;
+
+    /// <summary>The gold a recycle tier predicts for its items at the rate (percent).</summary>
+    static long RecycleGold(List<LogicSer.Item> items, int rate) => items.Sum(i => (long)Price(i.ItemId)) * 5 * rate / 100;
 
     static string Name(LogicSer.Item item) => extendOfConfig.GetConfigById<PlanTable.Item>(item.ItemId).Name;
 
