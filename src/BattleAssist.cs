@@ -152,7 +152,9 @@ public static class BattleAssist {
 						for (int k = 0; k < buffDmg.EffectBuff.Count; k++) {
 							var effect = buffDmg.EffectBuff[k];
 							var iter = extendOfConfig.GetConfigById<PlanTable.Buff>(effect.Id);
-							buffStr += " " + iter.Name;
+							if (iter != null) {
+								buffStr += " " + iter.Name;
+							}
 						}
 						var str = string.Format("{0}受到 {1} 共 {2}点负面伤害，剩余{3}Hp", roleAttacker.Name, buffStr,
 							buffDmg.Dmg, buffDmg.HpCur);
