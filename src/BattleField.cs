@@ -77,6 +77,10 @@ public class BattleField : MonoBehaviour, BattleFieldInterface {
 	/// re-bound with SetManager; a new one gets manager assigned directly.
 	/// </summary>
 	public BattleRole GetFromRolePool() {
+		while (RolePool.Count > 0 && RolePool.Peek() == null) {
+			RolePool.Dequeue();
+		}
+
 		if (RolePool.Count > 0) {
 			BattleRole cur = RolePool.Dequeue();
 			cur.gameObject.SetActive(true);
@@ -98,6 +102,10 @@ public class BattleField : MonoBehaviour, BattleFieldInterface {
 	/// once when created. Reused ones keep theirs.
 	/// </summary>
 	public Transform getEffectImg() {
+		while (EffectPool.Count > 0 && EffectPool.Peek() == null) {
+			EffectPool.Dequeue();
+		}
+
 		if (EffectPool.Count > 0) {
 			Transform cur = EffectPool.Dequeue();
 			cur.gameObject.SetActive(true);
@@ -116,6 +124,10 @@ public class BattleField : MonoBehaviour, BattleFieldInterface {
 	}
 
 	public Transform getFlyImg() {
+		while (FlyPool.Count > 0 && FlyPool.Peek() == null) {
+			FlyPool.Dequeue();
+		}
+
 		if (FlyPool.Count > 0) {
 			Transform cur = FlyPool.Dequeue();
 			cur.gameObject.SetActive(true);
@@ -209,8 +221,9 @@ public class BattleField : MonoBehaviour, BattleFieldInterface {
 		// The skip button runs battleEnd once and then clears it, so further presses do nothing
 		// until a new battle sets it again.
 		Extend.Btn(passBattleBtn, () => {
-			battleEnd?.Invoke();
+			Action endAction = battleEnd;
 			battleEnd = null;
+			endAction?.Invoke();
 		}, true);
 		passBattleBtn.gameObject.SetActive(false);
 	}
@@ -267,8 +280,9 @@ public class BattleField : MonoBehaviour, BattleFieldInterface {
 			timeText.text = "剩余:" + UtilsExtend.GetDay(sec - curMills / 1000);
 			// 如果没有数据了
 			if (dataList.Count <= 0) {
-				this.battleEnd?.Invoke();
+				Action endAction = this.battleEnd;
 				this.battleEnd = null;
+				endAction?.Invoke();
 				return;
 			}
 
