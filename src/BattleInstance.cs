@@ -261,7 +261,7 @@ public class BattleInstance : MonoBehaviour, BattleFieldInterface
                 {
                     ChatPage.AddSystemMsg("<color=" + item.Star.StarColorText() + ">" + itemCnf.Name +
                                           (item.Count > 1 ? $"× {item.Count}" : "") + " 被发现</color>");
-                    if (OptionPage.dropEffect || isActive)
+                    if (OptionPage.dropEffect && isActive)
                     {
                         var img = getFlyImg().GetComponent<Image>();
                         img.sprite = ResourcesLoader.LoadItemImg(item.ItemId);
@@ -490,7 +490,7 @@ public class BattleInstance : MonoBehaviour, BattleFieldInterface
                             res =>
                             {
                                 ClearAllMon();
-                                curMapCnf = cnf;
+                                curMapCnf = cnf ?? curMapCnf;
                                 ExtentOfTips.Fly("你已死亡!");
                             }, false);
                     }
@@ -506,7 +506,7 @@ public class BattleInstance : MonoBehaviour, BattleFieldInterface
                                 res =>
                                 {
                                     ClearAllMon();
-                                    curMapCnf = cnf;
+                                    curMapCnf = cnf ?? curMapCnf;
                                     ExtentOfTips.Fly("你已死亡!");
                                 }, false);
                         }
