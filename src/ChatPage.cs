@@ -220,7 +220,7 @@ public class ChatPage : MonoBehaviour
         {
             index =UtilsExtend.ReloadViewListWithOldChild(content, index, (child) =>
             {
-                child.GetComponent<Text>().text = UtilsExtend.ConvertStringToDateTime(chat.Time, "MM-dd hh:mm") 
+                child.GetComponent<Text>().text = UtilsExtend.ConvertStringToDateTime(chat.Time, "MM-dd HH:mm") 
                                                   + " "
                     + UtilsExtend.ColorText("(" + chat.ServerName + ")", "green")
                     + chat.SelfName+$" Lv.{chat.Level}"
