@@ -29,6 +29,7 @@ public class EquipCollection : MonoBehaviour
     void Start()
     {
         List<Collect> list = ConfigManager.GetConfigList<Collect>();
+        tpCollectionMap.Clear();
         for (int i = 0; i < list.Count; i++)
         {
             var cnf = list[i];
