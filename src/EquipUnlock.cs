@@ -26,6 +26,10 @@ public class EquipUnlock:MonoBehaviour
 
         transform.Find("btn1").Btn(() =>
         {
+            foreach (var uid in selectItem.Where(p => p.Value.AttributeSuper != null).Select(p => p.Key).ToList())
+            {
+                selectItem.Remove(uid);
+            }
             if (selectItem.Count == 0)
             {
                 ExtentOfTips.Fly("未选择装备");

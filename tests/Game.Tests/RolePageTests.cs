@@ -269,6 +269,17 @@ public class RolePageTests : IDisposable
         {
             Assert.NotNull(s.Servers.World.FindUid(s.RoleOnServer(), knight.ItemUUID).AttributeSuper);
         }
+
+        // A selected item that the five-star button reveals is not sent again.
+        s.Give("519#10");
+        s.GiveEquip(196, 5);
+        CloseSecondPage();
+        Npc("鉴定师", "equipLook(Clone)");
+        Click(Cell(list, "骑士手镯"));
+        Click("equipLook(Clone)/btn3");
+        Require(() => !Names(list).Contains("骑士手镯"), 5, "revealed by star");
+        Click("equipLook(Clone)/btn1");
+        Assert.True(Flew("未选择装备"));
     }
 
     [Fact]
