@@ -332,6 +332,8 @@ public static class Extend
 		attribute.Critical += add.Critical;
 
 		attribute.ExpUp += add.ExpUp;
+		attribute.DropRate += add.DropRate;
+		attribute.AtkSpeed += add.AtkSpeed;
 
 		attribute.Hit += add.Hit;
 		attribute.Luck += add.Luck;
