@@ -95,9 +95,10 @@ public class GamePlay : MonoBehaviour {
                             battle.lastSelectBattleRole = role;
                             ExtentOfTips.Fly("已自动攻击" + kind.RoleName);
                         }, false);
+                        break;
                     }
 
-                    break;
+                    continue;
                 }
 
                 if (atkType == 3) {
