@@ -52,6 +52,7 @@ public class HeroPage : MonoBehaviour
     {
         int itemCounts = ServerData.GetRoleData().Package.Items.Count;
         int tmpIndex = 0;
+        UtilsExtend.CloseAllChild(expItemContent);
         ServerData.AllPackageItem((item) =>
         {
             if (Extend.IsEquip(item))
@@ -177,7 +178,7 @@ public class HeroPage : MonoBehaviour
         packageScroll.Prefab = packageContent.GetChild(0).gameObject;
         packageScroll.OnFill = (offset, itemPrefab) =>
         {
-            int tmpOffset = offset % tmpList.Count;
+            int tmpOffset = offset % (tmpList.Count / 8 + 1);
             int maxIndex = (tmpOffset + 1) * 8;
             int tmpIndex = 0;
             UtilsExtend.CloseAllChild(itemPrefab.transform, false);
