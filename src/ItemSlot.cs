@@ -58,6 +58,7 @@ public class ItemSlot : MonoBehaviour
         unlockMark.SetActive(false);
         takeMark.SetActive(false);
         itemName.text = "";
+        thisItem = null;
     }
 
     public ItemSlot Show(LogicSer.Item item)
@@ -107,7 +108,7 @@ public class ItemSlot : MonoBehaviour
         itemImg.sprite = ResourcesLoader.LoadItemImg(itemConfig.Id);
         itemImg.SetNativeSize();
         count.text = item.Count > 1 ? item.Count.NumShowChinese() : "";
-        bgImg.sprite = GetCellSlotBg(item.Star);
+        bgImg.sprite = GetCellSlotBg(item.IsEquip() ? item.Star : itemConfig.Stars);
         return this;
     }
 
