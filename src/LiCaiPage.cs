@@ -71,6 +71,7 @@ public class LiCaiPage : MonoBehaviour
                         return;
                     }
                     
+                    Utils.Find<Text>(takeBtn, "Text").text = UtilsExtend.ColorText("领取", "white");
                     takeBtn.Btn(() =>
                     {
                         net.SendAndListen<LogicSer.ReqTakeGameLiCaiReward, LogicSer.ResTakeGameLiCaiReward>(
