@@ -309,13 +309,11 @@ public class OptionPage : MonoBehaviour {
         rateText.transform.Find("add").OnPress(()=>{
             mpRate+= 0.5 * rateNum;
             rateNum++;
-            // Above 95 the value is clamped, and in that case the clamped value is not written to
-            // the cache.
+            // Above 95 the value is clamped before it is written to the cache.
             if(mpRate > 95){
                 mpRate = 95;
-            }else{
-                PlayerCache.StoreInUnity("蓝药百分比",mpRate);
             }
+            PlayerCache.StoreInUnity("蓝药百分比",mpRate);
             rateText.text = $"{mpRate}%";
         }).OnPressCancel(()=>{
             rateNum = 1;
@@ -323,13 +321,12 @@ public class OptionPage : MonoBehaviour {
         rateText.transform.Find("dec").OnPress(()=>{
             mpRate-= 0.5*rateNum;
             rateNum++;
-            // Below 5 the value is clamped and a tip is shown pointing to the off toggle instead.
+            // Below 5 the value is clamped and a tip is shown pointing to the off toggle.
             if(mpRate < 5){
                 mpRate = 5;
                 ExtentOfTips.Fly("如需关闭自动喝药点击关闭按钮即可");
-            }else{
-                PlayerCache.StoreInUnity("蓝药百分比",mpRate);
             }
+            PlayerCache.StoreInUnity("蓝药百分比",mpRate);
             rateText.text = $"{mpRate}%";
         }).OnPressCancel(()=>{
             rateNum = 1;
@@ -403,9 +400,8 @@ public class OptionPage : MonoBehaviour {
             rateNum++;
             if(hpRate > 95){
                 hpRate = 95;
-            }else{
-                PlayerCache.StoreInUnity("血药百分比",hpRate);
             }
+            PlayerCache.StoreInUnity("血药百分比",hpRate);
             rateText.text = $"{hpRate}%";
         }).OnPressCancel(()=>{
             rateNum = 1;
@@ -417,9 +413,7 @@ public class OptionPage : MonoBehaviour {
                 hpRate = 5f;
                 ExtentOfTips.Fly("如需关闭自动喝药点击关闭按钮即可");
             }
-            else{
-                PlayerCache.StoreInUnity("血药百分比",hpRate);
-            }
+            PlayerCache.StoreInUnity("血药百分比",hpRate);
             rateText.text = $"{hpRate}%";
         }).OnPressCancel(()=>{
             rateNum = 1;
