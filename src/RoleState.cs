@@ -7,11 +7,11 @@ public class RoleState : MonoBehaviour {
     Text monthCard;
     Transform attributeContent;
 	void Awake () {
-        EventManager.Add(EventManager.EType.AttributeChange, () => { Show(); });
+        EventManager.Add(EventManager.EType.AttributeChange, () => { if (this != null) Show(); });
         attributeContent = transform.Find("attribute");
         doubleTime = Utils.Find<Text>(transform, "doubleTime");
         UIManager.NewRoundTask(1000f, (TaskHelper.GameTaskCell info) => {
-            FlashTimeInfo();
+            if (this != null) FlashTimeInfo();
         });
         Show();
         FlashTimeInfo();
