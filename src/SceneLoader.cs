@@ -53,7 +53,7 @@ public class SceneLoader : MonoBehaviour
     {
         curLoadSceneName = sceneName;
         curAction = action;
-        SceneManager.sceneLoaded += loadedLevelEve;
+        SceneManager.sceneLoaded += loadedNameEve;
         // Waits until the end of the current frame before starting the load.
         yield return new WaitForEndOfFrame();
         async = SceneManager.LoadSceneAsync(sceneName);
@@ -90,7 +90,7 @@ public class SceneLoader : MonoBehaviour
     {
         // The int cast means this fires only at full progress: 0.999 becomes 99.9, truncated to
         // 99, so it is not finished yet.
-        if (async != null && (int) (async.progress * 100) == 100)
+        if (invoke || (async != null && (int) (async.progress * 100) == 100))
         {
             // Clearing async first makes this block run once per load.
             async = null;
@@ -106,5 +106,6 @@ public class SceneLoader : MonoBehaviour
         curAction?.Invoke();
         curAction = null;
         SceneManager.sceneLoaded -= loadedNameEve;
+        SceneManager.sceneLoaded -= loadedLevelEve;
     }
 }
