@@ -118,6 +118,7 @@ public class SkillSlot : MonoBehaviour {
                 },
                 (res) => {
                     if(res.Succeed){
+                        info.IsOn=val;
                         ExtentOfTips.Fly("技能设置"+(val? "开启":"关闭"));
                     }else{
                         activeToggle.SetIsOnWithoutNotify(!activeToggle.isOn);
