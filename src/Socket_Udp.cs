@@ -9,7 +9,9 @@ public class Socket_Udp : MonoBehaviour
         UdpClient receive = new UdpClient(new IPEndPoint(IPAddress.Parse("127.0.0.1"), 9560));
         IPEndPoint endPoint = new IPEndPoint(IPAddress.Any, 0);
 
-        receive.Receive(ref endPoint);
+        if (receive.Available > 0)
+            receive.Receive(ref endPoint);
+        receive.Close();
     }
     // Update is called once per frame
     private void Update()
