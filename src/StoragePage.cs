@@ -57,23 +57,26 @@ public class StoragePage:MonoBehaviour
             return true;
         });
 
-        // With no equipment the method returns before touching packageScroll.
+        // With no equipment the bag grid is emptied and the method returns.
         if (sortList.Count == 0)
         {
+            packageScroll.Prefab = packageContent.GetChild(0).gameObject;
+            packageScroll.InitData(0);
             return;
         }
 
         // Row count is the item count divided by 8, plus one; for 20 items that is 20/8+1 = 3
         // rows, and the last row covers items 16 to 19.
         var count = (sortList.Count / 8) + 1;
+        var tmpCount = count;
 
         packageScroll.Prefab = packageContent.GetChild(0).gameObject;
 
         packageScroll.OnFill = (offset, slotChild) =>
         {
-            // The offset is wrapped by the item count and used as the row number, so row 1 covers
-            // sortList[8] to sortList[15].
-            var index = offset % sortList.Count;
+            // The offset is wrapped by the starting row count and used as the row number, so row 1
+            // covers sortList[8] to sortList[15].
+            var index = offset % tmpCount;
 
             var max = (index + 1) * 8;
             var pack = 0;
