@@ -217,6 +217,10 @@ public class StrengthEquip:MonoBehaviour
         // lookups and Strength's reply handler find it.
         if (slotInfo == null)
         {
+            slotInfo = roleData.SlotList.FirstOrDefault(s => s.Index == curIndex);
+        }
+        if (slotInfo == null)
+        {
             slotInfo = new LogicSer.EquipSlotStrength() {Index = curIndex};
             roleData.SlotList.Add(slotInfo);
         }
@@ -225,6 +229,10 @@ public class StrengthEquip:MonoBehaviour
         // on '#' into item id and count, so 1001#5 means five of item 1001; a part that fails to
         // parse gives 0.
         var cnf = extendOfConfig.GetConfigById<PlanTable.EquipSlotStrength>(slotInfo.StrengthLevel + 1);
+        if (cnf == null)
+        {
+            return;
+        }
         var need = cnf.Item.Split('#');
 
         int.TryParse(need[0], out var itemId);
@@ -252,7 +260,7 @@ public class StrengthEquip:MonoBehaviour
             var curCnf = extendOfConfig.GetConfigById<PlanTable.EquipSlotStrength>(slotInfo.StrengthLevel);
             
             attr.Add(curCnf.RewardAttribute);
-            oldAttributeText.text = string.Format("{0}\n<color=yellow>部位全属性增加{1}%</color>", extendItemShowCell.GetAttributeText(attr, "\n", false), cnf.Attribute);
+            oldAttributeText.text = string.Format("{0}\n<color=yellow>部位全属性增加{1}%</color>", extendItemShowCell.GetAttributeText(attr, "\n", false), curCnf.Attribute);
             
             attr = new Attribute();
             attr.Add(cnf.RewardAttribute);
