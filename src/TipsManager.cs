@@ -70,7 +70,7 @@ public class TipsManager
         {
             parentNode = floatingMsgList.Dequeue ();
             node=Utils.Find<Text> (parentNode, "Text");
-            node.transform.SetAsLastSibling ();
+            parentNode.SetAsLastSibling ();
             parentNode.gameObject.SetActive (true);
         }
         node.color = color;
