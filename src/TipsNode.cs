@@ -55,6 +55,7 @@ public class TipsNode : MonoBehaviour
     void initAllNodeState()
     {
         InitAll();
+        Utils.ButtonUnset(bgMask);
         transform.SetAsLastSibling();
         openLoadingTask?.Cancel();
         openLoadingTask = null;
@@ -90,7 +91,7 @@ public class TipsNode : MonoBehaviour
             return;
         }
         initAllNodeState();
-        CloseTipsTask = UIManager.NewTask((long)endTime * 1000, CloseTips);
+        CloseTipsTask = UIManager.NewTask((long)(endTime * 1000), CloseTips);
     }
 
     public void EndMask()
@@ -103,6 +104,10 @@ public class TipsNode : MonoBehaviour
         openLoadingTask = null;
         CloseTipsTask?.Cancel();
         CloseTipsTask = null;
+        if (!gameObject.activeSelf)
+        {
+            return;
+        }
         CloseTips();
     }
 
@@ -122,7 +127,7 @@ public class TipsNode : MonoBehaviour
         Utils.Find<Text>(loadingNode, "msg").text = tips;
         openLoadingTask = UIManager.NewTask(500, openLoading);
         pageNode.SetActive(false);
-        CloseTipsTask = UIManager.NewTask((long)endTime * 1000, CloseTips);
+        CloseTipsTask = UIManager.NewTask((long)(endTime * 1000), CloseTips);
     }
 
     public void Alert(string notice, Action call = null, bool maskClose = false)
@@ -193,6 +198,7 @@ public class TipsNode : MonoBehaviour
         confirmBtn.SetActive(false);
         inputField.gameObject.SetActive(true);
         inputField.placeholder.GetComponent<Text>().text = inputDefault;
+        inputField.text = "";
 
         msgLine.text = notice;
         Extend.ButtonEvent(yesBtn, () =>
