@@ -71,9 +71,8 @@ public class TopUI : MonoBehaviour
                     return false;
                 }
 
-                // The check passes only when the balance is above 1000, so a balance of exactly
-                // 1000 is refused.
-                if (ServerData.diamondCnt <= 1000)
+                // The check passes when the balance is at least 1000, the stated price.
+                if (ServerData.diamondCnt < 1000)
                 {
                     "元宝不够".Fly();
                     return false;
@@ -98,7 +97,7 @@ public class TopUI : MonoBehaviour
         goldVal.text = ServerData.goldCnt.NumShowChinese();
         diamondVal.text = ServerData.diamondCnt.NumShowChinese();
         var roleData = ServerData.GetRoleData();
-        roleNameVal.text = $"{roleData.Name}  <color=0A6F9EFF>Lv.{roleData.Level}</color>";
+        roleNameVal.text = $"{roleData.Name}  <color=#0A6F9EFF>Lv.{roleData.Level}</color>";
         // Stops any running fill tween first, so a new refresh does not compete with an older
         // animation.
         expBar.DOKill();
@@ -125,7 +124,7 @@ public class TopUI : MonoBehaviour
         var roleData = ServerData.GetRoleData();
         if (levelUp)
         {
-            roleNameVal.text = $"{roleData.Name}  <color=0A6F9EFF>Lv.{roleData.Level}</color>";
+            roleNameVal.text = $"{roleData.Name}  <color=#0A6F9EFF>Lv.{roleData.Level}</color>";
         }
 
         pkPointText.text = $"PK值:{roleData.PkPint} {(roleData.ForceId == 0 ? "" : roleData.ForceId.GetConfigById<ForceInfo>().Name)}";
