@@ -49,11 +49,14 @@ public class Trade : MonoBehaviour
                     req.Tp = TradeType.All;
                 }, (res) =>
                 {
+                    if (!Utils.Find<Toggle>(btns, "allSellListTag").isOn) return;
                     shopList = res;
+                    if (thread != null) UIManager.GetInstance().StopCoroutine(thread);
                     thread = UIManager.GetInstance().StartCoroutine(LoadAllSellingList());
                 });
                 lastFunction = () =>
                 {
+                    if (thread != null) UIManager.GetInstance().StopCoroutine(thread);
                     thread = UIManager.GetInstance().StartCoroutine(LoadAllSellingList());
                 };
             }
@@ -321,13 +324,13 @@ public class Trade : MonoBehaviour
                 Utils.Find<Text>(child, "btn/Text").text = ("上架");
                 Transform btn = child.Find("btn");
                 btn.gameObject.SetActive(true);
-                if (!item.IsEquip() && itemCnf.StockNum > item.Count)
-                {
-                    ExtentOfTips.Fly($"道具最低需要上架{itemCnf.StockNum}");
-                    return;
-                }
                 btn.Btn(() =>
                 {
+                    if (!item.IsEquip() && itemCnf.StockNum > item.Count)
+                    {
+                        ExtentOfTips.Fly($"道具最低需要上架{itemCnf.StockNum}");
+                        return;
+                    }
                     if (ServerData.RoleLevel() < 35)
                     {
                         ExtentOfTips.Fly("等级需要35级才可以上架道具");

@@ -347,6 +347,9 @@ public class GamePlayTests
         LevelTo(20);
         Give("460#3", "509#20");
         Open("交易行");
+        Assert.DoesNotContain(Flies(), f => f.Contains("道具最低需要上架"));
+        Type("transaction/idSearch", "太阳水");
+        Click("ScrollView/Viewport/Content/item/btn");
         Assert.True(Flew("道具最低需要上架10"));
         Type("transaction/idSearch", "强化石");
         Click("ScrollView/Viewport/Content/item/btn");
