@@ -20,6 +20,7 @@ public class TuJian : MonoBehaviour
         content = this.transform.Find("view/port/Content");
         content.CloseAllChild();
         var allCnfList = ConfigManager.GetConfigList<TujianShow>();
+        listOfShow.Clear();
         foreach (var cnfShowTmp in allCnfList)
         {
             bool needAdd = false;
