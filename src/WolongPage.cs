@@ -80,6 +80,8 @@ public class WoLongPage : MonoBehaviour
         
         var fiveStage = (wlData.WLFiveStage + 1) * 5;
         var fiveInfo = extendOfConfig.GetConfigById<WlszRefresh>(fiveStage);
+        perfiveRewardTextTitle.gameObject.SetActive(fiveInfo != null);
+        if (fiveInfo == null) return;
         perfiveRewardTextTitle.text = $"通过{fiveStage}关奖励";
         
         index = 0;
