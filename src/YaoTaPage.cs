@@ -31,6 +31,7 @@ public class YaoTaPage : MonoBehaviour
                     yaoTa.YaoTaLevel = 0;
                     PlanTable.Yaota gate = extendOfConfig.GetConfigById<PlanTable.Yaota>(ServerData.commonData.YaoTaLevel + 1);
                     stageTextName.text = gate.TaName;
+                    FlashStage();
                 });
             });
         });
@@ -78,6 +79,7 @@ public class YaoTaPage : MonoBehaviour
         {
             stageTextName.text = "最大关卡";
             rewardLayout.CloseAllChild();
+            mustDrop.CloseAllChild();
             return;
         }
         stageTextName.text = gate.TaName;

@@ -333,6 +333,8 @@ public class GamePlayTests
         Click("window/yesBtn");
         Require(() => !ServerData.commonData.YaoTaCanReset, 5, "reset");
         Assert.Equal("妖塔·一层", TextAt("jiucengYaoTa/StartBattle/DmgText"));
+        // The must-drop list follows the floor back to the first.
+        Assert.Equal(1.GetConfigById<Yaota>().DropItem.Select(d => int.Parse(d.Split('#')[0]).GetConfigById<PlanTable.Item>().Name), Steps.Names("jiucengYaoTa/InfoPage/must/layout"));
         Assert.Equal((0, false), OnServer(r => (r.Common.YaoTaLevel, r.Common.YaoTaCanReset)));
 
         Click("jiucengYaoTa/ResetBtn");
