@@ -74,6 +74,7 @@ public class AchievementPage : MonoBehaviour
         battleCount = Utils.Find<Text>(transform, "Top/BattleCnt/Text");
         content = transform.Find("page/view/Content");
         content.CloseAllChild();
+        achieve.Clear();
         foreach (var val in ConfigManager.GetConfigList<Achieve>())
         {
             if (achieve.ContainsKey(val.Group))
