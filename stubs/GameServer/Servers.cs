@@ -206,13 +206,13 @@ namespace GameServer
             });
         }
 
-        /// <summary>The role is slain on its map (J16).</summary>
+        /// <summary>The role is slain on its map.</summary>
         public int Die()
         {
             return Each(r => logic.Slay(r));
         }
 
-        /// <summary>Another player walks into the role's map (a target on a PK map, J15).</summary>
+        /// <summary>Another player walks into the role's map (a target on a PK map).</summary>
         public int Rival(string name = null)
         {
             return Each(r => logic.RivalEnters(r, string.IsNullOrEmpty(name) ? "沙城老板" : name));
