@@ -180,10 +180,10 @@ public static class UtilsExtend
         {
             seconds = 0;
         }
-        long day = seconds / 86400;
-        long hour = seconds % 86400 / 3600;
-        long min = seconds % 3600 / 60;
-        long sec = seconds % 60;
+        long day = seconds / Utils.OneDaySec;
+        long hour = seconds % Utils.OneDaySec / Utils.OneHourSec;
+        long min = seconds % Utils.OneHourSec / Utils.OneMinSec;
+        long sec = seconds % Utils.OneMinSec;
         if (day > 0)
         {
             return $"{day}天{hour}小时{min}分{sec}秒";
