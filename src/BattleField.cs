@@ -88,7 +88,7 @@ public class BattleField : MonoBehaviour, BattleFieldInterface {
 			cur.SetManager(this);
 			return cur;
 		} else {
-			BattleRole cur = (BattleRole)(Instantiate(ResourcesLoader.LoadPrefab("battle/role"), rolePool))
+			BattleRole cur = Instantiate(ResourcesLoader.LoadPrefab("battle/role"), rolePool)
 				.GetComponent<BattleRole>();
 			cur.manager = this;
 			return cur;

@@ -551,7 +551,7 @@ public class BattleInstance : MonoBehaviour, BattleFieldInterface
         var position = GetPostionByXY(roleInfo.Location.X, roleInfo.Location.Y);
         roleLog.transform.localPosition = position;
         roleLog.InitHUD(roleInfo);
-        if (first == false && (int) roleInfo.BattleKind.RoleKind == 0)
+        if (first == false && roleInfo.BattleKind.RoleKind == RoleKind.RoleTypePerson)
         {
             SkillHitEffect("瞬息移动", roleLog.transform.localPosition);
         }

@@ -327,14 +327,14 @@ public class BattleRole : MonoBehaviour
     
     public void ShowState(int hp, int hpMax, int mp, int mpMax)
     {
-        float hpFloat = (float)hp / (float)hpMax;
+        float hpFloat = (float)hp / hpMax;
         hpValText.text = string.Format("{0}/{1}",hp, hpMax);
         hpBar.fillAmount = hpFloat;
 
         if (mpMax > 0)
         {
             mpBar.transform.parent.gameObject.SetActive(true);
-            var mpFloat = (float)mp / (float)mpMax;
+            var mpFloat = (float)mp / mpMax;
             mpBar.fillAmount = mpFloat;    
         }
         else

@@ -473,7 +473,7 @@ public static class Extend
 		a.MDefMax = cnf.Mac2;
 		a.DefMin = cnf.Ac;
 		a.DefMax = cnf.Ac2;
-		a.Add((IEnumerable<string>)cnf.Property);
+		a.Add(cnf.Property);
 	}
 
 	/// <summary>
@@ -489,7 +489,7 @@ public static class Extend
 		{
 			return item.ItemId;
 		}
-		return (int)item.ItemType * 50000 + (int)item.Star + item.ItemId * 100;
+		return (int)item.ItemType * 50000 + item.Star + item.ItemId * 100;
 	}
 
 	public static int BattleCnt(this LogicSer.Attribute a)

@@ -265,7 +265,7 @@ public class RolePackage : MonoBehaviour
                 if (p.Star >= 4 && p.AttributeSuper == null)
                 {
                     var itemShow = ItemShow.GetInstance().OpenDailog(p, null);
-                    itemShow.AddBtnEvent((UnityEngine.Events.UnityAction) (() =>
+                    itemShow.AddBtnEvent((() =>
                     {
                         RolePackage.net.SendAndListen(LogicSer.MsgId.EquipUnlock, (LogicSer.ReqEquipUnlock req) =>
                         {
@@ -301,7 +301,7 @@ public class RolePackage : MonoBehaviour
 
                 var itemShow1 = ItemShow.GetInstance().OpenDailog(p, list);
                 itemShow1.AddBtnEvent(
-                    (UnityEngine.Events.UnityAction) (() =>
+                    (() =>
                     {
                         ExtentOfTips.Confirm("确定出售吗？", (() =>
                         {
@@ -315,7 +315,7 @@ public class RolePackage : MonoBehaviour
                     "出售");
                 if (p.ItemType == EquipType.ItemTypeRING)
                 {
-                    itemShow1.AddBtnEvent((UnityEngine.Events.UnityAction) (() =>
+                    itemShow1.AddBtnEvent((() =>
                         {
                             if (mainRole)
                             {
@@ -351,7 +351,7 @@ public class RolePackage : MonoBehaviour
                             }
                         }),
                         "左指");
-                    itemShow1.AddBtnEvent((UnityEngine.Events.UnityAction) (() =>
+                    itemShow1.AddBtnEvent((() =>
                     {
                         if (mainRole)
                         {
@@ -389,7 +389,7 @@ public class RolePackage : MonoBehaviour
                 }
                 else if (p.ItemType == EquipType.ItemTypeHAND)
                 {
-                    itemShow1.AddBtnEvent((UnityEngine.Events.UnityAction) (() =>
+                    itemShow1.AddBtnEvent((() =>
                     {
                         if (mainRole)
                         {
@@ -424,7 +424,7 @@ public class RolePackage : MonoBehaviour
                                 }, true);
                         }
                     }), "左手");
-                    itemShow1.AddBtnEvent((UnityEngine.Events.UnityAction) (() =>
+                    itemShow1.AddBtnEvent((() =>
                     {
                         if (mainRole)
                         {
@@ -462,7 +462,7 @@ public class RolePackage : MonoBehaviour
                 }
                 else
                 {
-                    itemShow1.AddBtnEvent((UnityEngine.Events.UnityAction) (() =>
+                    itemShow1.AddBtnEvent((() =>
                     {
                         var wearingIndex = getItemWearingIndex(p);
                         if (mainRole)

@@ -64,7 +64,7 @@ public class TipsManager
         if (floatingMsgList.Count == 0)
         {
             Transform tips = ResourcesLoader.LoadPrefab ("tips/floatMsg");
-            parentNode = GameObject.Instantiate (tips, Utils.GetCanvas().transform) as Transform;
+            parentNode = GameObject.Instantiate (tips, Utils.GetCanvas().transform);
             node = Utils.Find<Text> (parentNode, "Text");
         }else
         {

@@ -174,7 +174,7 @@ public class UIManager : MonoBehaviour
         completeCnt++;
         var bar = loadingPage.transform.Find("bar/val").GetComponent<Image>();
         bar.DOKill();
-        bar.DOFillAmount((float)completeCnt / (float)(loadingCnt + 5), 0.2f);
+        bar.DOFillAmount((float)completeCnt / (loadingCnt + 5), 0.2f);
         if (loadingCnt <= completeCnt)
         {
             completLoading?.Invoke();
