@@ -12,7 +12,7 @@ public class Trade : MonoBehaviour
     private LogicSer.TradeType tradeType;
     private Action lastFunction;
     private int starLimit = 4;
-    private Coroutine thread;
+    private Coroutine allSellingListLoad;
     private ResShowShopItemList shopList;
     private string itemName = "";
 
@@ -51,21 +51,21 @@ public class Trade : MonoBehaviour
                 {
                     if (!Utils.Find<Toggle>(btns, "allSellListTag").isOn) return;
                     shopList = res;
-                    if (thread != null) UIManager.GetInstance().StopCoroutine(thread);
-                    thread = UIManager.GetInstance().StartCoroutine(LoadAllSellingList());
+                    if (allSellingListLoad != null) UIManager.GetInstance().StopCoroutine(allSellingListLoad);
+                    allSellingListLoad = UIManager.GetInstance().StartCoroutine(LoadAllSellingList());
                 });
                 lastFunction = () =>
                 {
-                    if (thread != null) UIManager.GetInstance().StopCoroutine(thread);
-                    thread = UIManager.GetInstance().StartCoroutine(LoadAllSellingList());
+                    if (allSellingListLoad != null) UIManager.GetInstance().StopCoroutine(allSellingListLoad);
+                    allSellingListLoad = UIManager.GetInstance().StartCoroutine(LoadAllSellingList());
                 };
             }
             else
             {
-                if (thread != null)
+                if (allSellingListLoad != null)
                 {
-                    UIManager.GetInstance().StopCoroutine(thread);
-                    thread = null;
+                    UIManager.GetInstance().StopCoroutine(allSellingListLoad);
+                    allSellingListLoad = null;
                 }
             }
         });
@@ -188,7 +188,7 @@ public class Trade : MonoBehaviour
         {
             itemContent.CloseAllChild();
         }
-        thread = null;
+        allSellingListLoad = null;
     }
 
     private void LoadMySellList()
