@@ -469,7 +469,7 @@ public class BattleRole : MonoBehaviour
         if (roleNetBean == null || 
             roleNetBean != null && roleNetBean.BattleKind.RoleKind == RoleKind.RoleTypeMonster)
         {
-            var conf = 
+            var conf = roleNetBean == null ? null :
                 extendOfConfig.GetConfigById<PlanTable.Monster>(roleNetBean.BattleKind.MonId);
             if (conf != null)
             {
@@ -518,15 +518,15 @@ public class BattleRole : MonoBehaviour
     {
         if (dmg == 0)
         {
-            FlyText("MISS", roleNetBean.BattleKind.RoleKind == RoleKind.RoleTypeMonster? monsterDamageColor: playerDamgeColor);   
+            FlyText("MISS", roleNetBean?.BattleKind.RoleKind == RoleKind.RoleTypeMonster? monsterDamageColor: playerDamgeColor);   
         }
         else if (critcal)
         {
-            FlyText($"暴击 -{dmg}", roleNetBean.BattleKind.RoleKind == RoleKind.RoleTypeMonster? monsterCriticalDamageColor: playerCriticalColor);
+            FlyText($"暴击 -{dmg}", roleNetBean?.BattleKind.RoleKind == RoleKind.RoleTypeMonster? monsterCriticalDamageColor: playerCriticalColor);
         }
         else
         {
-             FlyText($"-{dmg}", roleNetBean.BattleKind.RoleKind == RoleKind.RoleTypeMonster? monsterDamageColor: playerDamgeColor);
+             FlyText($"-{dmg}", roleNetBean?.BattleKind.RoleKind == RoleKind.RoleTypeMonster? monsterDamageColor: playerDamgeColor);
         }
     }
 
@@ -597,7 +597,7 @@ public class BattleRole : MonoBehaviour
         if (roleNetBean == null || 
             roleNetBean != null && roleNetBean.BattleKind.RoleKind == RoleKind.RoleTypeMonster)
         {
-            var conf = extendOfConfig.GetConfigById<PlanTable.Monster>(roleNetBean.BattleKind.MonId);
+            var conf = roleNetBean == null ? null : extendOfConfig.GetConfigById<PlanTable.Monster>(roleNetBean.BattleKind.MonId);
             if (conf == null)
             {
                 ResourcesLoader.Load<AudioClip>("sound_p/skill/12011", clip =>
