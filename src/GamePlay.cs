@@ -81,7 +81,7 @@ public class GamePlay : MonoBehaviour {
 
             foreach (var role in battle.RoleMap.Values) {
                 RoleBaseInfo kind = role.roleNetBean.BattleKind;
-                if ((kind.RoleKind == RoleKind.RoleTypeMonster) || kind.ForceId == 0 || kind.ForceId == ServerData.GetRoleData().GuildId) {
+                if ((kind.RoleKind == RoleKind.RoleTypeMonster) || kind.ForceId == 0 || kind.ForceId == ServerData.GetRoleData().ForceId) {
                     continue;
                 }
 
