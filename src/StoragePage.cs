@@ -19,6 +19,7 @@ public class StoragePage:MonoBehaviour
    
     private EndlessScroll storageScroll;
     private EndlessScroll packageScroll;
+    private TaskHelper.GameTaskCell depositTask;
 
     private void Awake()
     {
@@ -100,23 +101,25 @@ public class StoragePage:MonoBehaviour
                     slot.transform.Btn(() =>
                     {
                         // The tapCount of the first touch separates a single tap, which moves the
-                        // item to storage, from a double tap, which opens the detail dialog.
+                        // item to storage once the double-tap time has passed, from a double tap,
+                        // which cancels that move and opens the detail dialog.
                         if (Input.GetTouch(0).tapCount == 1)
                         {
                             // The clone is made at tap time, before the request, and that clone
                             // rather than itemInfo is what InsertToStorage receives.
                             var tmp = Serializer.Proto.CloneObject(itemInfo);
-                            LogicService.GetInstance().net.SendAndListen<ReqInsertItemToStorage, ResInsertItemToStorage>(MsgId.InsertItemToStorage, req =>
+                            depositTask = UIManager.NewTask(500, () => LogicService.GetInstance().net.SendAndListen<ReqInsertItemToStorage, ResInsertItemToStorage>(MsgId.InsertItemToStorage, req =>
                             {
                                 req.ItemUid = itemInfo.ItemUUID;
                             }, res =>
                             {
                                 ServerData.InsertToStorage(tmp);
                                 OnEnable();
-                            });
+                            }));
                         }
                         else if (Input.GetTouch(0).tapCount == 2)
                         {
+                            depositTask?.Cancel();
                             extendItemShowCell.OpenDialog(itemInfo);
                         }
                     }, false

@@ -34,7 +34,18 @@ public class TownPagesTests
         var inBag = Names("storagePage(Clone)/package").Count(n => n == name);
         var stored = Names("storagePage(Clone)/storage").Count(n => n == name);
 
-        Player.Click("storagePage(Clone)/package/Viewport/Content/row(Clone)[0]/itemSlot(Clone)[0]");
+        // A double tap shows the tapped item's detail and leaves it in the bag.
+        var cell = "storagePage(Clone)/package/Viewport/Content/row(Clone)[0]/itemSlot(Clone)[0]";
+        var tapped = TextAt(cell + "/name");
+        var storedTapped = Names("storagePage(Clone)/storage").Count(n => n == tapped);
+        Player.Click(cell);
+        Player.Click(cell);
+        Require(() => TextAt("itemShow(Clone)/layout/bg/top/name") == tapped, 5, "the tapped item's detail");
+        Player.RunFor(1);
+        Assert.Equal(storedTapped, Names("storagePage(Clone)/storage").Count(n => n == tapped));
+        Click("itemShow(Clone)/bgMask");
+
+        Player.Click(cell);
 
         Require(() => ServerData.GetStorage().Any(i => i.ItemUUID == item.ItemUUID), 5, "stored");
         Assert.DoesNotContain(ServerData.GetRoleData().Package.Items, i => i.ItemUUID == item.ItemUUID);
