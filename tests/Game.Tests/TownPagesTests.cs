@@ -34,7 +34,7 @@ public class TownPagesTests
         var inBag = Names("storagePage(Clone)/package").Count(n => n == name);
         var stored = Names("storagePage(Clone)/storage").Count(n => n == name);
 
-        // A double tap shows the tapped item's detail and leaves it in the bag.
+        // A double tap shows the tapped item's detail and stores nothing.
         var cell = "storagePage(Clone)/package/Viewport/Content/row(Clone)[0]/itemSlot(Clone)[0]";
         var tapped = TextAt(cell + "/name");
         var storedTapped = Names("storagePage(Clone)/storage").Count(n => n == tapped);
